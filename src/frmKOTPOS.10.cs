@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.PointOfService;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.Globalization;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Data;
-using XeniaPUI.Source;
 
 namespace Restaurant
 {

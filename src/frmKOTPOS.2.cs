@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Restaurant.Class;
 using System.Drawing.Printing;
-using Microsoft.PointOfService;
 using System.Runtime.InteropServices;
 
 namespace Restaurant

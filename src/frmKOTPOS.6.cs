@@ -9,26 +9,6 @@ namespace Restaurant
 {
     public partial class frmKOTPOS : Form
     {
-        private DataGridViewTextBoxColumn ItemId;
-        private DataGridViewTextBoxColumn CategoryId;
-        private DataGridViewTextBoxColumn ItemCode;
-        private DataGridViewTextBoxColumn ItemName;
-        private DataGridViewTextBoxColumn Qty;
-        private DataGridViewTextBoxColumn Rate;
-        private Label lblItemPos;
-        private TextBox txtAmountPos;
-        private Label label18;
-        private TextBox txtRatePos;
-        private Button btnAddPos;
-        private TextBox txtQtyPos;
-        private ComboBox cmbPOSItem;
-        private DataGridView dgvPos;
-        private DataGridViewTextBoxColumn ItemPos;
-        private DataGridViewTextBoxColumn RatePos;
-        private DataGridViewTextBoxColumn TaxPerPos;
-        private DataGridViewTextBoxColumn SalesIncPos;
-        private DataGridViewTextBoxColumn OrderIdPos;
-        private DataGridViewTextBoxColumn PRatePos;
 
         private void cmbPOSItem_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -294,6 +274,5 @@ namespace Restaurant
             }
         }
 
-        private string KOTType;
     }
 }

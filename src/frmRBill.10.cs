@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Drawing.Printing;
 
 namespace Restaurant

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using Microsoft.PointOfService;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Restaurant.Class;
 using System.Data;
-using Microsoft.VisualBasic.PowerPacks;
 using System;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

@@ -4,8 +4,6 @@ using System.Data;
 using Restaurant.Class;
 using System.Drawing;
 using System.Drawing.Printing;
-using Microsoft.PointOfService;
-using JposExceptionHandler;
 using XeniaPUI;
 using System.IO.Ports;
 

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Xml.Linq;
 using Restaurant.Class;
-using Restaurant.Item;
 
 namespace Restaurant
 {

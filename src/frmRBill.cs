@@ -4,10 +4,8 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.PointOfService;
 using System.DirectoryServices;
 using Restaurant;
-using RestaurantModuleSettings;
 using System.IO.Ports;
 
 namespace Restaurant

@@ -4,11 +4,9 @@ using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.PointOfService;
 using System.Drawing.Printing;
 using POS;
 using XeniaPUI;
-using PayMode;
 using System.Net.Mail;
 using System.Xml;
 namespace Restaurant

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 using XeniaPUI;
-using PrintAll;
-using Restaurant.KOTDisplay;
 using CrystalDecisions.Shared;
 
 namespace Restaurant
@@ -433,7 +431,6 @@ namespace Restaurant
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Clean up any resources being used.

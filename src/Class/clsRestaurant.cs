@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Restaurant.Forms;
 
 namespace Restaurant.Class
 {

@@ -1,0 +1,13 @@
+using System;
+using Restaurant.Class;
+
+namespace Restaurant
+{
+    public partial class frmReport
+    {
+        private void toolStripExcel_Click(object sender, EventArgs e)
+        {
+            clsExport.GenerateExcel(dgv);
+        }
+    }
+}
