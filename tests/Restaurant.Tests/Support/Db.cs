@@ -72,7 +72,8 @@ namespace Restaurant.Tests
 
         private static void Script(string command, string data)
         {
-            ProcessStartInfo info = new ProcessStartInfo("bash", Path.Combine(Root, "stubs", "SqlServer", "run.sh") + " " + command);
+            string run = Environment.GetEnvironmentVariable("SQLSTANDIN_RUN") ?? Path.Combine(Root, "stubs", "SqlServer", "run.sh");
+            ProcessStartInfo info = new ProcessStartInfo("bash", run + " " + command);
             info.UseShellExecute = false;
             info.EnvironmentVariables["SQLSTANDIN_PORT"] = Port;
             info.EnvironmentVariables["SQLSTANDIN_DATA"] = data;
