@@ -1,14 +1,30 @@
 # Sourced by start.sh and test.sh: what the program needs around it on this machine.
+# Stops what it started when the calling script ends (add more with: CLEANUP+="...;").
 export MONO_IOMAP=all
 export LANG=${LANG:-en_US.UTF-8}
+RUN_DIR=$PWD/.run
+mkdir -p "$RUN_DIR"
+CLEANUP=""
+trap 'eval "$CLEANUP"' EXIT
 if [ -z "$DISPLAY" ]; then
     export DISPLAY=:77
     if [ ! -e /tmp/.X11-unix/X77 ]; then
         Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-        XVFB_PID=$!
-        trap 'kill $XVFB_PID 2>/dev/null' EXIT
+        CLEANUP+="kill $! 2>/dev/null;"
         sleep 1
     fi
 fi
 # Settings' "Update Database" opens this key of the user's registry (Mono keeps it in files).
 mkdir -p "$HOME/.mono/registry/CurrentUser/Control Panel/International"
+# Printers: CUPS with a cups-pdf printer named PDF; what is printed lands in ~/PDF.
+if ! lpstat -r >/dev/null 2>&1; then
+    cupsd
+    sleep 1
+fi
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
+lpoptions -d PDF >/dev/null
+# Pole display: a pty pair; the program writes to .run/pole-port, the display side is .run/pole-display.
+gcc -shared -fPIC -o "$RUN_DIR/ptymodem.so" stubs/PoleDisplay/ptymodem.c -ldl
+socat pty,raw,echo=0,link="$RUN_DIR/pole-port" pty,raw,echo=0,link="$RUN_DIR/pole-display" &
+CLEANUP+="kill $! 2>/dev/null;"
+export LD_PRELOAD="$RUN_DIR/ptymodem.so"
