@@ -1465,7 +1465,7 @@ namespace Restaurant
                 // Only one case is left untouched: the balance already shows zero and the ticked
                 // parts equal the invoice exactly, as doubles. Every other case writes the invoice
                 // minus the parts.
-                if (txtBalance.Text == "0.00" || txtBalance.Text == "0.00")
+                if (txtBalance.Text == "0.00" || txtBalance.Text == "0.000")
                 {
                     if (!(totAmount == System.Convert.ToDouble(txtInvAmount.Text)))
                     {

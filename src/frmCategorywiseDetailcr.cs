@@ -78,6 +78,10 @@ namespace Restaurant
                 txtrestaurantname.Text = dr["RestaurantName"].ToString().Trim();
                 txtaddress.Text = dr["Address"].ToString();
             }
+            ds1.Merge(ds3);
+            clrCategoryItemwise1.SetDataSource(ds1);
+            crystalReportViewer1.ReportSource = clrCategoryItemwise1;
+            crystalReportViewer1.Refresh();
         }
         /// <summary>
         /// Sums quantity and amount per item name for one category over all sales, with no date

@@ -160,7 +160,7 @@ namespace Restaurant
                 if (chklstMAppingItems.Items.Count > 0)
                 {
                     sMapIdT = sMapId.Substring(0, 2);
-                    strMapId = sMapId.Substring(2, 2);
+                    strMapId = sMapId.Substring(2);
                     strQuery = "UPDATE tblItem SET MappedId='" + sMapId + "' WHERE ItemName='" + txtMappingHead.Text.Trim().Replace("'", "''") + "'";
                     int iVal = obj.ExecuteQuery(strQuery);
                     for (int il = 0; il < (chklstMAppingItems.Items.Count); il++)

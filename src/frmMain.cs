@@ -65,6 +65,7 @@ namespace Restaurant
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            clsMain.AutoBackup();
             Application.Exit();
         }
     }

@@ -111,7 +111,7 @@ namespace Restaurant
                     ds = new DataSet();
                     Obj.Flag = 22;
                     Obj.ProductionId = Id;
-                    sql = "SELECT [ProductionDate],[AutoNumber],[ProductionNo],[FromCostCenterId],[FromCostCenter],[ToCostCenterId],[ToCostCenter],[RowMaterialCost],[OtherCost],[ProductionCost],[Profit],[Date],[UserId]" +
+                    sql = "SELECT [ProductionDate],[AutoNumber],[ProductionNo],[RowMaterialCost],[OtherCost],[ProductionCost],[Profit],[Date],[UserId]" +
                          "	FROM [tblProduction] WHERE [ProductionId]=" + Id;
                     ds = Obj.ExecuteSelectQuery(sql);
 

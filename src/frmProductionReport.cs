@@ -441,7 +441,7 @@ namespace Restaurant
             {
                 straddcat = " WHERE [PackedItemId]='" + ((Item)cmbItem.SelectedItem).ItemId.ToString() + "'";
             }
-            ds2 = obj.ExecuteSelectQuery("select A.PackId,A.PackedItemName,B.PackingItemName, B.Qty  from tblPack A inner join tblPackDetail B on A.PackId=B.PackId");
+            ds2 = obj.ExecuteSelectQuery("select A.PackId,A.PackedItemName,B.PackingItemName, B.Qty  from tblPack A inner join tblPackDetail B on A.PackId=B.PackId" + straddcat);
             foreach (DataRow r in ds2.Tables[0].Rows)
             {
                 ds = obj.ExecuteSelectQuery("select ItemName,sum(QtyOut) as QtyOut from tblStock where TrDate Between '" + dtpFrom.Text + "' AND '" + dtpTo.Text + "' AND ItemName='" + r["PackedItemName"].ToString().Replace("'", "''") + "' GROUP BY ItemName");

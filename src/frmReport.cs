@@ -526,12 +526,12 @@ namespace Restaurant
                 dsMail = obj.ExecuteSelectQuery("SELECT  [EmailId],[Pswd],[ToEmailId],[CCEmailId] FROM tblRestaurantSettings");
                 foreach (DataRow dr in dsMail.Tables[0].Rows)
                 {
-                    to = dr["EmailId"].ToString();
+                    to = dr["ToEmailId"].ToString();
                     pwd = dr["Pswd"].ToString();
-                    fr = dr["ToEmailId"].ToString();
+                    fr = dr["EmailId"].ToString();
                     cc = dr["CCEmailId"].ToString();
                 }
-                // Only an empty ToEmailId stops the send here. An empty EmailId still reaches
+                // Only an empty EmailId stops the send here. An empty ToEmailId still reaches
                 // To.Add, which throws, and the catch below reports it.
                 if (fr != "")
                 {

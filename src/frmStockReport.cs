@@ -107,12 +107,12 @@ namespace Restaurant
             obj.Flag = 40;
             Ds = obj.ExecuteSelectQuery("SELECT [CostCenterId],[CostCenter]  FROM [tblCostCenter] WHERE [Active]='True' ORDER BY [CostCenterId] DESC");
             // Leading placeholder with id 0, added before the database rows so it sits at index 0.
-            cmbCostCenter.Items.Add(new frmStockReport.CostCenterData(0, "<COSTCENTER>"));
+            cmbCostCenter.Items.Add(new frmStockReport.CostCenterData(0, "All"));
             foreach (DataRow dirow in Ds.Tables[0].Rows)
             {
                 cmbCostCenter.Items.Add(new frmStockReport.CostCenterData(Convert.ToInt32(dirow["CostCenterId"]), dirow["CostCenter"].ToString()));
             }
-            cmbCostCenter.SelectedIndex = 4;
+            cmbCostCenter.SelectedIndex = cmbCostCenter.Items.Count > 1 ? 1 : 0;
         }
         public void ItemLoad()
         {
@@ -288,6 +288,10 @@ namespace Restaurant
                     Selstr = ",[tblItem],[tblCategory] ";
                     Insstr = "  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] AND";
                     str5 = "AND  [tblCategory].[PurchaseItem]='True' ";
+                }
+                if (CostCenter == "")
+                {
+                    str5 = str5.Substring(3);
                 }
                 string str4 = "";
                 // Current-stock mode drops the date condition entirely, so all stock history is
@@ -584,6 +588,10 @@ namespace Restaurant
                 strTables = ",[tblItem],[tblCategory] ";
                 str2 = "  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] AND";
                 str3 = "AND  [tblCategory].[PurchaseItem]='True' ";
+            }
+            if (Sqlstr1 == "")
+            {
+                str3 = str3.Substring(3);
             }
             string str4 = "";
             if (chkCurrentStock.Checked == true)

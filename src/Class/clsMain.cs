@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using System.Diagnostics;
+using System.Data.SqlClient;
 
 namespace Restaurant.Class
 {
@@ -317,6 +318,14 @@ namespace Restaurant.Class
             {
                 if (IsAutoBackup == true)
                 {
+                    clsMain source = new clsMain();
+                    source.GetSource();
+                    dbConnection conn = new dbConnection();
+                    SqlCommand cmd = new SqlCommand("BACKUP DATABASE @Database TO DISK = @Path WITH NOINIT, SKIP", conn.GetConnect());
+                    cmd.Parameters.AddWithValue("@Database", source.Database);
+                    cmd.Parameters.AddWithValue("@Path", AutoBackupPath + "\\" + source.Database + DateTime.Now.ToString("dd-MMM-yyyy-hh-mm-tt") + ".bak");
+                    cmd.ExecuteNonQuery();
+                    conn.CloseConnection();
                 }
             }
             catch (Exception ex)
@@ -508,7 +517,7 @@ namespace Restaurant.Class
                     break;
                 case 9:
                     eSum = Convert.ToInt32(REF.Substring(0, 1)) + Convert.ToInt32(REF.Substring(2, 1))
-                            + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1));
+                            + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1)) + Convert.ToInt32(REF.Substring(8, 1));
                     oSum = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) +
                              Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1));
                     break;
@@ -596,7 +605,7 @@ namespace Restaurant.Class
                             Indx += Indx + 16 * (n * 2);
                             break;
                         case "H":
-                            Indx += Indx + 16 * (n * 2);
+                            Indx += Indx + 17 * (n * 2);
                             break;
                         case "I":
                             Indx += Indx + 17 * (n * 2);

@@ -546,7 +546,7 @@ namespace Restaurant.Class
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = conn.GetConnect();
                 cmd.CommandText = strQuery;
-                cmd.Parameters.AddWithValue("@VchDate", VchDate ?? "");
+                cmd.Parameters.AddWithValue("@VchDate", VchDate == null ? "" : Convert.ToDateTime(VchDate).ToString("MM-dd-yyyy"));
                 Int32 value;
                 object id = cmd.ExecuteScalar();
                 if (DBNull.Value.Equals(id))
@@ -725,7 +725,7 @@ namespace Restaurant.Class
             }
             if (k != "")
             {
-                BarConst = k;
+                clsMain.BarConst = k;
             }
             s = "BarIndx";
             ds = ExecuteSelectQuery(sSql + s + "'");
@@ -736,7 +736,7 @@ namespace Restaurant.Class
             }
             if (k != "")
             {
-                BarIndx = k;
+                clsMain.BarIndx = k;
             }
             s = "BarWtIndx";
             ds = ExecuteSelectQuery(sSql + s + "'");
@@ -747,7 +747,7 @@ namespace Restaurant.Class
             }
             if (k != "")
             {
-                BarWtIndx = k;
+                clsMain.BarWtIndx = k;
             }
             s = "BarConstLen";
             ds= ExecuteSelectQuery(sSql + s + "'");
@@ -758,7 +758,7 @@ namespace Restaurant.Class
             }
             if (k != "")
             {
-                constLen = Convert.ToInt32(k);
+                clsMain.constLen = Convert.ToInt32(k);
             }
             s = "WtScale";
             ds = ExecuteSelectQuery(sSql + s + "'");
@@ -769,7 +769,7 @@ namespace Restaurant.Class
             }
             if (k != "")
             {
-                wtScale = Convert.ToBoolean(k);
+                clsMain.wtScale = Convert.ToBoolean(k);
             }
         }
     }
