@@ -352,6 +352,8 @@ namespace Restaurant
             i = cls.ExecuteQuery(sqlCommand);
             if (i != 0) rowsAffected = true;
 
+            cls.CreateProcedure();
+
 
         }
 

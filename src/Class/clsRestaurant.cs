@@ -131,6 +131,57 @@ namespace Restaurant.Class
         public string  BarConst, BarIndx,BarWtIndx,ItemClass;
         public int constLen;
         public bool wtScale;
+        /// <summary>
+        /// Creates sp_Restaurant, the procedure sp_ExecuteSelectQuery and sp_ExecuteQuery call, with
+        /// every parameter they pass; flag 112 returns the order's lines. Returns 0 when it exists.
+        /// </summary>
+        public int CreateProcedure()
+        {
+            return ExecuteQuery1("CREATE PROCEDURE [dbo].[sp_Restaurant] @Flag int = NULL,@CategoryId int = NULL," +
+                "@Category nvarchar(4000) = NULL,@Description nvarchar(4000) = NULL," +
+                "@PurchaseItem bit = NULL,@SalesItem bit = NULL,@Active bit = NULL,@ItemId int = NULL," +
+                "@ItemCode nvarchar(4000) = NULL,@ItemName nvarchar(4000) = NULL,@PRate float = NULL," +
+                "@SRate float = NULL,@MRP float = NULL,@ACRate float = NULL,@ParcelRate float = NULL," +
+                "@PriceListId int = NULL,@InputTax float = NULL,@OutPutTax float = NULL,@CST float = NULL," +
+                "@SalesInc bit = NULL,@PurchaseInc bit = NULL,@CostCenterId int = NULL," +
+                "@CostCenter nvarchar(4000) = NULL,@TableId int = NULL,@Table nvarchar(4000) = NULL," +
+                "@PriceList nvarchar(4000) = NULL,@OrderId int = NULL,@OrderDate datetime = NULL," +
+                "@OrderNo nvarchar(4000) = NULL,@AutoNumber int = NULL,@OrderType nvarchar(4000) = NULL," +
+                "@RoomId int = NULL,@Room nvarchar(4000) = NULL,@LedgerId int = NULL," +
+                "@Ledger nvarchar(4000) = NULL,@Amount float = NULL,@Narration nvarchar(4000) = NULL," +
+                "@UserId int = NULL,@Priority int = NULL,@Ready bit = NULL,@Processed bit = NULL," +
+                "@Date datetime = NULL,@Cancelled bit = NULL,@Qty float = NULL,@Rate float = NULL," +
+                "@SalesId int = NULL,@SalesNo nvarchar(4000) = NULL,@SalesDate datetime = NULL," +
+                "@SalesType nvarchar(4000) = NULL,@MOP nvarchar(4000) = NULL,@RoomNo nvarchar(4000) = NULL," +
+                "@SalesMan nvarchar(4000) = NULL,@GrossAmount float = NULL,@Discount float = NULL," +
+                "@NetAmount float = NULL,@TaxAmount float = NULL,@OtherExpense float = NULL," +
+                "@BillDiscount float = NULL,@Roundoff float = NULL,@TotalAmount float = NULL," +
+                "@TaxPer float = NULL,@PurchaseId int = NULL,@PurchaseNo nvarchar(4000) = NULL," +
+                "@PurchaseDate datetime = NULL,@PurchaseType nvarchar(4000) = NULL,@StockId int = NULL," +
+                "@TrDate datetime = NULL,@TrId int = NULL,@TrNo nvarchar(4000) = NULL," +
+                "@TrType nvarchar(4000) = NULL,@QtyIn float = NULL,@QtyOut float = NULL," +
+                "@RestaurantId int = NULL,@RestaurantCode nvarchar(4000) = NULL," +
+                "@RestaurantName nvarchar(4000) = NULL,@Address nvarchar(4000) = NULL," +
+                "@ContactNo nvarchar(4000) = NULL,@MobileNo nvarchar(4000) = NULL," +
+                "@Header nvarchar(4000) = NULL,@Footer nvarchar(4000) = NULL,@Tax bit = NULL," +
+                "@DiscountType nvarchar(4000) = NULL,@UserGroupId int = NULL," +
+                "@UserGroup nvarchar(4000) = NULL,@Department nvarchar(4000) = NULL," +
+                "@Permissions nvarchar(4000) = NULL,@View bit = NULL,@New bit = NULL,@Edit bit = NULL," +
+                "@Delete bit = NULL,@Print bit = NULL,@Name nvarchar(4000) = NULL," +
+                "@UserName nvarchar(4000) = NULL,@Password nvarchar(4000) = NULL,@SalesManId int = NULL," +
+                "@SalesManName nvarchar(4000) = NULL,@SalesManCode nvarchar(4000) = NULL," +
+                "@Gender nvarchar(4000) = NULL,@PhoneNo nvarchar(4000) = NULL,@Salary float = NULL," +
+                "@Commission float = NULL,@CounterId int = NULL,@Counter nvarchar(4000) = NULL," +
+                "@StockTransferId int = NULL,@StockTransferNo nvarchar(4000) = NULL,@Auto int = NULL," +
+                "@StockTransferDate datetime = NULL,@FromCostCenterId int = NULL," +
+                "@FromCostCenter nvarchar(4000) = NULL,@ToCostCenterId int = NULL," +
+                "@ToCostCenter nvarchar(4000) = NULL,@KeyId int = NULL,@KeyName nvarchar(4000) = NULL," +
+                "@KeyValue nvarchar(4000) = NULL,@PermissionId int = NULL," +
+                "@Permission nvarchar(4000) = NULL,@CREATE bit = NULL,@UPDATE bit = NULL," +
+                "@CANCEL bit = NULL " +
+                "AS IF @Flag = 112 SELECT [OrderId],[ItemId],[ItemCode],[ItemName],[Narration],[Qty],[Rate],[Amount] FROM [tblOrderDetail] WHERE [OrderId]=@OrderId ORDER BY [Order]");
+        }
+
         public DataSet sp_ExecuteSelectQuery()
         {
             try
@@ -139,6 +190,7 @@ namespace Restaurant.Class
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = conn.GetConnect();
                 cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandText = "sp_Restaurant";
                 cmd.Parameters.AddWithValue("@Flag", Flag);
                 cmd.Parameters.AddWithValue("@CategoryId", CategoryId);
                 cmd.Parameters.AddWithValue("@Category", Category);
@@ -292,6 +344,7 @@ namespace Restaurant.Class
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = conn.GetConnect();
                 cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandText = "sp_Restaurant";
                 cmd.Parameters.AddWithValue("@Flag", Flag);
                 cmd.Parameters.AddWithValue("@CategoryId", CategoryId);
                 cmd.Parameters.AddWithValue("@Category", Category);
