@@ -1679,6 +1679,7 @@ namespace Restaurant
                             sSql = "UPDATE [tblApplicationSettings] SET [KeyValue] = '0' WHERE [KeyName]='SERVICETAX'";
                             iResult = obj.ExecuteQuery1(sSql);
                             if (iResult != 0) bResult = true;
+                            obj.CreateProcedure();
 
                             // The "Updated" message is shown before the PackingCharge step below,
                             // so that step's result never decides whether the message appears.
