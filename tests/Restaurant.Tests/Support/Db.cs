@@ -46,6 +46,8 @@ namespace Restaurant.Tests
                 Directory.Delete(data, true);
             }
             Directory.CreateDirectory(data);
+            Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 40000).ToString());
+            Environment.SetEnvironmentVariable("SQLSTANDIN_BROWSER_PORT", (int.Parse(Port) + 20000).ToString());
             Script("start", data);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Script("stop", data);
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/Control Panel/International"));
