@@ -326,7 +326,8 @@ namespace Restaurant
 
         private void frmLogin_Resize(object sender, EventArgs e)
         {
-
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             Location = new System.Drawing.Point((MdiParent.Width - this.Width) / 2 + 125, (MdiParent.Height - this.Height) / 2);
 
         }

@@ -50,11 +50,19 @@ namespace Restaurant
 
         private void btnLogout_Click(object sender, EventArgs e)
         {
+            btnMenu.Enabled = false;
+            btnLogout.Enabled = false;
             foreach (Form frm in this.MdiChildren)
             {
-                frm.Close();
+                if (frm is frmLogin)
+                {
+                    frm.Show();
+                }
+                else
+                {
+                    frm.Close();
+                }
             }
-            ShowLogin();
         }
 
         private void btnRegister_Click(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace Restaurant.Tests
                 Assert.True(main.IsMdiContainer);
                 Assert.Contains(main.MdiChildren, f => f is frmLogin);
                 Assert.False(main.Controls["btnMenu"].Enabled);
-                main.Close();
+                main.Dispose();
 
                 main = Db.Login("admin", "admin");
                 Assert.True(main.Controls["btnMenu"].Enabled);
@@ -28,6 +28,7 @@ namespace Restaurant.Tests
                 Ui.Call(main, "btnLogout_Click");
                 Ui.DoEvents();
                 Assert.Contains(main.MdiChildren, f => f is frmLogin && f.Visible);
+                Assert.False(main.Controls["btnMenu"].Enabled);
             });
         }
 

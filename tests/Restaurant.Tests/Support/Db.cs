@@ -17,13 +17,13 @@ namespace Restaurant.Tests
         public static readonly string Port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
         public static readonly string Server = "127.0.0.1," + Port;
         public const string Database = "Restaurant";
-        private static bool ready;
+        private static bool ready, started;
 
         public static string Root
         {
             get
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                string dir = Path.GetDirectoryName(typeof(Db).Assembly.Location);
                 while (!Directory.Exists(Path.Combine(dir, "stubs")))
                 {
                     dir = Path.GetDirectoryName(dir.TrimEnd('/'));
@@ -40,14 +40,20 @@ namespace Restaurant.Tests
             {
                 return;
             }
+            if (started)
+            {
+                throw new Exception("the database setup failed before");
+            }
+            started = true;
             string data = Path.Combine(Path.GetTempPath(), "restaurant-tests-" + Port);
+            Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 40000).ToString());
+            Environment.SetEnvironmentVariable("SQLSTANDIN_BROWSER_PORT", (int.Parse(Port) + 20000).ToString());
             if (Directory.Exists(data))
             {
+                Script("stop", data);
                 Directory.Delete(data, true);
             }
             Directory.CreateDirectory(data);
-            Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 40000).ToString());
-            Environment.SetEnvironmentVariable("SQLSTANDIN_BROWSER_PORT", (int.Parse(Port) + 20000).ToString());
             Script("start", data);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Script("stop", data);
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/Control Panel/International"));

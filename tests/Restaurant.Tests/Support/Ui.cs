@@ -59,7 +59,7 @@ namespace Restaurant.Tests
                 thread.Join();
                 if (error != null)
                 {
-                    throw new Exception("UI action failed: " + error.Message, error);
+                    throw new Exception("UI action failed: " + error, error);
                 }
             }
         }
