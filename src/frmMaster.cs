@@ -11,8 +11,8 @@ namespace Restaurant
     /// <summary>
     /// The shared master screen: the rows of Table in a grid and one field per name in Columns
     /// (a check box for bit columns, a list for a Lookups column, else a text box). Fixed columns
-    /// are saved with every row and only rows holding those values are listed. A key that is not
-    /// an identity (NewKey) takes MAX+1.
+    /// are saved with every row and only rows holding those values are listed; Inserted ones go
+    /// into new rows only. A key that is not an identity (NewKey) takes MAX+1.
     /// </summary>
     public partial class frmMaster : Form
     {
@@ -21,7 +21,10 @@ namespace Restaurant
         protected bool NewKey;
         /// <summary>Column -> { name column filled with the chosen text (or null), SELECT of id and name }.</summary>
         protected Dictionary<string, string[]> Lookups = new Dictionary<string, string[]>();
+        protected Dictionary<string, string[]> Choices = new Dictionary<string, string[]>();
         protected Dictionary<string, object> Fixed = new Dictionary<string, object>();
+        protected Dictionary<string, object> Inserted = new Dictionary<string, object>();
+        protected Dictionary<string, object> Defaults = new Dictionary<string, object> { { "Active", true } };
         protected Dictionary<string, Control> Fields = new Dictionary<string, Control>();
         protected DataTable Rows;
         protected object Id;
@@ -68,6 +71,13 @@ namespace Restaurant
                     DataTable dt = Query(Lookups[c][1]);
                     f = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = dt, ValueMember = dt.Columns[0].ColumnName, DisplayMember = dt.Columns[1].ColumnName };
                 }
+                else if (Choices.ContainsKey(c))
+                {
+                    f = new ComboBox();
+                    ((ComboBox)f).Items.AddRange(Choices[c]);
+                }
+                else if (Rows.Columns[c].DataType == typeof(DateTime))
+                    f = new DateTimePicker();
                 else if (Rows.Columns[c].DataType == typeof(bool))
                     f = new CheckBox { Text = c };
                 else
@@ -88,7 +98,8 @@ namespace Restaurant
             {
                 object v = r[f.Key];
                 if (f.Value is CheckBox) ((CheckBox)f.Value).Checked = v is bool && (bool)v;
-                else if (f.Value is ComboBox) ((ComboBox)f.Value).SelectedValue = v;
+                else if (f.Value is DateTimePicker) ((DateTimePicker)f.Value).Value = v is DateTime ? (DateTime)v : DateTime.Now;
+                else if (Lookups.ContainsKey(f.Key)) ((ComboBox)f.Value).SelectedValue = v;
                 else f.Value.Text = Convert.ToString(v);
             }
         }
@@ -103,9 +114,12 @@ namespace Restaurant
             Id = null;
             foreach (Control f in Fields.Values)
             {
-                if (f is CheckBox) ((CheckBox)f).Checked = f.Name == "Active";
-                else if (f is ComboBox) ((ComboBox)f).SelectedIndex = ((ComboBox)f).Items.Count > 0 ? 0 : -1;
-                else f.Text = "";
+                object d;
+                Defaults.TryGetValue(f.Name, out d);
+                if (f is CheckBox) ((CheckBox)f).Checked = d is bool && (bool)d;
+                else if (f is DateTimePicker) ((DateTimePicker)f).Value = DateTime.Now;
+                else if (Lookups.ContainsKey(f.Name)) ((ComboBox)f).SelectedIndex = ((ComboBox)f).Items.Count > 0 ? 0 : -1;
+                else f.Text = Convert.ToString(d);
             }
         }
 
@@ -117,7 +131,8 @@ namespace Restaurant
             {
                 Type t = Rows.Columns[f.Key].DataType;
                 if (f.Value is CheckBox) v[f.Key] = ((CheckBox)f.Value).Checked;
-                else if (f.Value is ComboBox)
+                else if (f.Value is DateTimePicker) v[f.Key] = ((DateTimePicker)f.Value).Value;
+                else if (Lookups.ContainsKey(f.Key))
                 {
                     v[f.Key] = ((ComboBox)f.Value).SelectedValue ?? DBNull.Value;
                     if (Lookups[f.Key][0] != null) v[Lookups[f.Key][0]] = f.Value.Text;
@@ -156,6 +171,7 @@ namespace Restaurant
             if (Id == null)
             {
                 if (NewKey) v[Key] = new clsRestaurant().GetNewID(Table, Key, "");
+                foreach (var i in Inserted) v[i.Key] = i.Value;
                 Query("INSERT INTO [" + Table + "](" + string.Join(",", v.Keys.Select(k => "[" + k + "]")) + ") VALUES(" + string.Join(",", v.Keys.Select(k => "@" + k)) + ")", v);
                 Id = NewKey ? v[Key] : Query("SELECT MAX([" + Key + "]) FROM [" + Table + "]").Rows[0][0];
             }
@@ -170,7 +186,7 @@ namespace Restaurant
             btnNew_Click(null, null);
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
+        protected virtual void btnDelete_Click(object sender, EventArgs e)
         {
             if (!clsMain.HasPermission(Permission, "DELETE"))
             {

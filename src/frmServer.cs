@@ -141,6 +141,14 @@ namespace Restaurant
                     sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblUser]) INSERT INTO [tblUser](Name,UserName,Password,UserGroupId,Active) VALUES('Administrator','admin','admin',1,'True')";
                     i = cls.ExecuteQuery(sqlCommand);
                     if (i != 0) rowsAffected = true;
+
+                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblAccountGroup]) INSERT INTO [tblAccountGroup]([AccountGroupId],[AccountGroup],[Nature],[SortOrder],[Active]) VALUES(1,'CASH-IN-HAND','Assets',1,'True'),(2,'BANK','Assets',2,'True'),(3,'SALES ACCOUNTS','Income',3,'True'),(4,'PURCHASE ACCOUNTS','Expenses',4,'True'),(5,'DUTIES & TAXES','Liabilities',5,'True'),(6,'DIRECT EXPENSES','Expenses',6,'True'),(7,'INDIRECT EXPENSES','Expenses',7,'True'),(8,'DIRECT INCOMES','Income',8,'True'),(9,'INDIRECT INCOMES','Income',9,'True'),(10,'CUSTOMER','Assets',10,'True'),(11,'SUPPLIER','Liabilities',11,'True')";
+                    i = cls.ExecuteQuery(sqlCommand);
+                    if (i != 0) rowsAffected = true;
+
+                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblLedger]) INSERT INTO [tblLedger]([LedgerId],[LedgerName],[AliasName],[AccountGroupId],[AccountGroup],[CreditDays],[LedgerType],[SortOrder],[Active]) VALUES(1,'CASH','CASH',1,'CASH-IN-HAND',0,0,1,'True'),(3,'SALES','SALES',3,'SALES ACCOUNTS',0,0,3,'True'),(14,'SERVICE TAX','SERVICE TAX',5,'DUTIES & TAXES',0,0,14,'True'),(35,'VAT COLLECTED','VAT COLLECTED',5,'DUTIES & TAXES',0,0,35,'True'),(100,'CUSTOMER','CUSTOMER',10,'CUSTOMER',0,1,100,'True'),(101,'SUPPLIER','SUPPLIER',11,'SUPPLIER',0,0,101,'True')";
+                    i = cls.ExecuteQuery(sqlCommand);
+                    if (i != 0) rowsAffected = true;
                     
                     }
 
