@@ -34,7 +34,7 @@ namespace Restaurant
             InitializeComponent();
         }
 
-        protected static DataTable Query(string sql, Dictionary<string, object> args = null)
+        internal static DataTable Query(string sql, Dictionary<string, object> args = null)
         {
             dbConnection conn = new dbConnection();
             SqlCommand cmd = new SqlCommand(sql, conn.GetConnect());
