@@ -332,8 +332,13 @@ namespace Restaurant
 
         }
 
+        private bool closing;
+
         private void frmLogin_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Exit closes this form again while it is closing.
+            if (closing) return;
+            closing = true;
             Application.Exit();
         }
 

@@ -146,6 +146,7 @@ namespace Restaurant.Tests
                 {
                     Db.Login("cash", "cash");
                     Assert.Equal("CASHIER", clsMain.GUserGroup);
+                    Ui.Messages.Clear();
                     frmCostCenter form = Open<frmCostCenter>();
                     Fields(form)["CostCenter"].Text = "BAR";
                     Ui.Call(form, "btnSave_Click");
