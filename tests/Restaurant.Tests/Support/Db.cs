@@ -38,6 +38,12 @@ namespace Restaurant.Tests
         {
             if (ready)
             {
+                // Each test starts as the admin of the setup's company.
+                clsMain.CompanyName = "ServerName";
+                if (clsMain.GUserGroup != "ADMIN")
+                {
+                    Ui.Run(() => Login("admin", "admin"));
+                }
                 return;
             }
             if (started)
