@@ -7,6 +7,6 @@ source scripts/env.sh
 dotnet build src/Restaurant.csproj -v q -nologo
 export SQLSTANDIN_DATA=${SQLSTANDIN_DATA:-$RUN_DIR/sqlserver}
 bash stubs/SqlServer/run.sh start
-CLEANUP+="bash stubs/SqlServer/run.sh stop;"
+CLEANUP+="bash $PWD/stubs/SqlServer/run.sh stop;"
 cd src/bin/Debug/net48
 mono Restaurant.exe

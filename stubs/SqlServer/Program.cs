@@ -42,6 +42,9 @@ public static class Program
     }
 
     /// <summary>SQL Server Browser (MC-SQLR): CLNT_BCAST_EX / CLNT_UCAST_EX / CLNT_UCAST_INST get an SVR_RESP.</summary>
+    // A named instance: SqlClient's managed network layer refuses the default instance's name.
+    static readonly string Instance = Environment.GetEnvironmentVariable("SQLSTANDIN_INSTANCE") is { Length: > 0 } v ? v : "SQLEXPRESS";
+
     static async Task Browser(int bport, int tdsPort)
     {
         try
@@ -54,9 +57,9 @@ public static class Program
                 if (m.Buffer[0] == 4)
                 {
                     string inst = Encoding.ASCII.GetString(m.Buffer, 1, m.Buffer.Length - 1).TrimEnd('\0');
-                    if (!inst.Equals("MSSQLSERVER", StringComparison.OrdinalIgnoreCase)) continue;
+                    if (!inst.Equals(Instance, StringComparison.OrdinalIgnoreCase)) continue;
                 }
-                string s = $"ServerName;{Environment.MachineName};InstanceName;MSSQLSERVER;IsClustered;No;Version;15.0.2000.5;tcp;{tdsPort};;";
+                string s = $"ServerName;{Environment.MachineName};InstanceName;{Instance};IsClustered;No;Version;15.0.2000.5;tcp;{tdsPort};;";
                 var body = Encoding.ASCII.GetBytes(s);
                 var resp = new byte[3 + body.Length];
                 resp[0] = 5; resp[1] = (byte)body.Length; resp[2] = (byte)(body.Length >> 8);
