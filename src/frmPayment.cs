@@ -1,0 +1,11 @@
+namespace Restaurant
+{
+    public class frmPayment : frmVoucher
+    {
+        public frmPayment()
+        {
+            Text = "Payment";
+            VchType = "Payment";
+        }
+    }
+}

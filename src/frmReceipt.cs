@@ -1,0 +1,11 @@
+namespace Restaurant
+{
+    public class frmReceipt : frmVoucher
+    {
+        public frmReceipt()
+        {
+            Text = "Receipt";
+            VchType = "Receipt";
+        }
+    }
+}
