@@ -326,13 +326,19 @@ namespace Restaurant
 
         private void frmLogin_Resize(object sender, EventArgs e)
         {
-
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             Location = new System.Drawing.Point((MdiParent.Width - this.Width) / 2 + 125, (MdiParent.Height - this.Height) / 2);
 
         }
 
+        private bool closing;
+
         private void frmLogin_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Exit closes this form again while it is closing.
+            if (closing) return;
+            closing = true;
             Application.Exit();
         }
 
