@@ -509,8 +509,9 @@ namespace Restaurant
 
         private void frmProduction_Resize(object sender, EventArgs e)
         {
-            // The form is centred on its MDI parent and raised by 50 pixels. It needs an
-            // MdiParent, or base.MdiParent is null and this throws.
+            // The form is centred on its MDI parent and raised by 50 pixels. Mono scales the form
+            // while it is built, before it has its MDI parent.
+            if (base.MdiParent == null) return;
             this.Location = new Point((base.MdiParent.Width - base.Width) / 2, (base.MdiParent.Height - base.Height) / 2 - 50);
         }
 
