@@ -5,5 +5,5 @@ set -e
 cd "$(dirname "$0")"
 source scripts/env.sh
 export SQLSTANDIN_PORT=${SQLSTANDIN_PORT:-14330}
-CLEANUP+="SQLSTANDIN_PGPORT=$((SQLSTANDIN_PORT + 40000)) SQLSTANDIN_DATA=/tmp/restaurant-tests-$SQLSTANDIN_PORT bash stubs/SqlServer/run.sh stop >/dev/null 2>&1;"
+CLEANUP+="SQLSTANDIN_PGPORT=$((SQLSTANDIN_PORT + 30000)) SQLSTANDIN_DATA=/tmp/restaurant-tests-$SQLSTANDIN_PORT bash stubs/SqlServer/run.sh stop >/dev/null 2>&1;"
 flock /tmp/restaurant-tests.lock dotnet test tests/Restaurant.Tests "$@"
