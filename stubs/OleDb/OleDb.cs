@@ -2,7 +2,8 @@
 // types take the place of Mono's, with only the members the program calls. A connection to an
 // Excel file (Extended Properties 'Excel ...') reads "select * from [Sheet$]" through
 // ExcelDataReader; any other data source (the program's Access file) is a SQLite database at that
-// path, through Mono.Data.Sqlite, made from the schema file beside it (<name>.sql) when missing.
+// path, through Mono.Data.Sqlite, made when missing from the schema file of that name (<name>.sql)
+// beside the program.
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
@@ -49,7 +50,7 @@ namespace System.Data.OleDb
                 bool create = !File.Exists(DataSource);
                 Sqlite = new SqliteConnection("Data Source=" + DataSource);
                 Sqlite.Open();
-                string schema = Path.ChangeExtension(DataSource, ".sql");
+                string schema = Path.Combine(Path.GetDirectoryName(typeof(OleDbConnection).Assembly.Location), Path.GetFileNameWithoutExtension(DataSource) + ".sql");
                 if (create && File.Exists(schema))
                 {
                     using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(schema), Sqlite))

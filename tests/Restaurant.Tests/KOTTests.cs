@@ -10,7 +10,7 @@ namespace Restaurant.Tests
     {
         private static int orders;
 
-        private static void Seed()
+        internal static void Seed()
         {
             Db.Setup();
             if (Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM [tblItem] WHERE [ItemCode]='KT1'")) == 0)
@@ -32,7 +32,7 @@ namespace Restaurant.Tests
             orders = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM [tblOrder]"));
         }
 
-        private static frmKOT Open()
+        internal static frmKOT Open()
         {
             frmMain main = Db.Login("admin", "admin");
             frmKOT kot = new frmKOT();
@@ -42,7 +42,7 @@ namespace Restaurant.Tests
             return kot;
         }
 
-        private static void Press(Control panel, string text)
+        internal static void Press(Control panel, string text)
         {
             panel.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
         }

@@ -53,7 +53,6 @@ namespace Restaurant.Tests
             started = true;
             string data = Path.Combine(Path.GetTempPath(), "restaurant-tests-" + Port);
             Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 30000).ToString());
-            Environment.SetEnvironmentVariable("SQLSTANDIN_BROWSER_PORT", (int.Parse(Port) + 20000).ToString());
             if (Directory.Exists(data))
             {
                 Script("stop", data);
