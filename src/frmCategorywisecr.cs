@@ -14,12 +14,27 @@ namespace Restaurant
         String Title = "";
         String DayendType = "";
         String Category = "";
+        String Value2 = "";
+        ReportClass Report;
+        String Table = "dtCategoryWise";
+        String Filter = "Category";
+        String Filter2 = "";
         int pline = 0;
         DataSet dsh = new DataSet();
         clsRestaurant obj = new clsRestaurant();
         public frmCategorywisecr()
         {
             InitializeComponent();
+            Report = clrCategorywise1;
+        }
+
+        protected frmCategorywisecr(ReportClass report, String table, String filter, String filter2, String text) : this()
+        {
+            Report = report;
+            Table = table;
+            Filter = filter;
+            Filter2 = filter2;
+            Text = text;
         }
 
         public void LoadWindow(String _strQuery, String _Title, String _DayendType, String ctry)
@@ -28,6 +43,12 @@ namespace Restaurant
             Title = _Title;
             DayendType = _DayendType;
             Category = ctry;
+        }
+
+        public void LoadWindow(String _strQuery, String _Title, String _DayendType, String ctry, String value2)
+        {
+            LoadWindow(_strQuery, _Title, _DayendType, ctry);
+            Value2 = value2;
         }
 
         private void frmCategorywisecr_Load(object sender, EventArgs e)
@@ -40,24 +61,28 @@ namespace Restaurant
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = strQuery;
             SqlDataAdapter adap = new SqlDataAdapter(cmd);
-            adap.Fill(DS, "dtCategoryWise");
+            adap.Fill(DS, Table);
 
-            TextObject report = (TextObject)clrCategorywise1.ReportDefinition.ReportObjects["txtDate"];
+            TextObject report = (TextObject)Report.ReportDefinition.ReportObjects["txtDate"];
             report.Text = Title;
-            TextObject report1 = (TextObject)clrCategorywise1.ReportDefinition.ReportObjects["txtCategory"];
-            report1.Text = "Category: " + Category;
+            TextObject report1 = (TextObject)Report.ReportDefinition.ReportObjects["txt" + Filter];
+            report1.Text = Filter + ": " + Category;
+            if (Filter2 != "")
+            {
+                ((TextObject)Report.ReportDefinition.ReportObjects["txt" + Filter2]).Text = Filter2 + ": " + Value2;
+            }
             DataSet ds = new DataSet();
             ds = GetDetails();
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                TextObject txtheader = (TextObject)clrCategorywise1.ReportDefinition.ReportObjects["txtheaderobject"];
-                TextObject txtaddress = (TextObject)clrCategorywise1.ReportDefinition.ReportObjects["txtAddress"];
+                TextObject txtheader = (TextObject)Report.ReportDefinition.ReportObjects["txtheaderobject"];
+                TextObject txtaddress = (TextObject)Report.ReportDefinition.ReportObjects["txtAddress"];
                 txtheader.Text = row["RestaurantName"].ToString().Trim();
                 txtaddress.Text = row["Address"].ToString();
             }
 
-            clrCategorywise1.SetDataSource(DS);
-            crystalReportViewer1.ReportSource = clrCategorywise1;
+            Report.SetDataSource(DS);
+            crystalReportViewer1.ReportSource = Report;
             crystalReportViewer1.Refresh();
         }
 
