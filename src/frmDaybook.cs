@@ -64,8 +64,8 @@ using System;
           }
           private void frmDaybook_Resize(object sender, EventArgs e)
           {
-              // Centres the form in its MDI parent whenever it is resized; MdiParent must be set
-              // before this runs.
+              // Mono scales the form while it is built, before it has its MDI parent.
+              if (MdiParent == null) return;
               this.Location = new Point((this.MdiParent.Width - this.Width) / 2 - 10, (this.MdiParent.Height - this.Height) / 2 - 35);
           }
           private void LoadWindow()

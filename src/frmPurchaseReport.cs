@@ -240,8 +240,8 @@ namespace Restaurant
 
         private void frmPurchaseReport_Resize(object sender, EventArgs e)
         {
-            // Keeps the form centered in its MDI parent, shifted 10 px left and 35 px up. This
-            // needs MdiParent to be set when Resize fires.
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             this.Location = new Point((this.MdiParent.Width - this.Width) / 2 - 10, (this.MdiParent.Height - this.Height) / 2 - 35);
         }
 

@@ -495,11 +495,12 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Keeps the form centred in its MDI parent, nudged 10 units left and 35 up. The form must
-        /// have an MdiParent; a Resize without one throws a NullReferenceException.
+        /// Keeps the form centred in its MDI parent, nudged 10 units left and 35 up. Mono scales
+        /// the form while it is built, before it has its MDI parent.
         /// </summary>
         private void frmReport_Resize(object sender, EventArgs e)
         {
+            if (MdiParent == null) return;
             this.Location = new Point((this.MdiParent.Width - this.Width) / 2 - 10, (this.MdiParent.Height - this.Height) / 2 - 35);
         }
 

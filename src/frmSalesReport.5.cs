@@ -132,6 +132,8 @@ namespace Restaurant
 
         private void frmSalesReport_Resize(object sender, EventArgs e)
         {
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             this.Location = new Point((this.MdiParent.Width - this.Width) / 2 - 10, (this.MdiParent.Height - this.Height) / 2 - 35);
         }
     }

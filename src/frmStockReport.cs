@@ -382,8 +382,8 @@ namespace Restaurant
 
         private void frmStockReport_Resize(object sender, EventArgs e)
         {
-            // Keeps the form centred in the MDI parent, shifted up and left by fixed offsets. This
-            // needs MdiParent to be set before any resize.
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             this.Location = new Point((this.MdiParent.Width - this.Width) / 2 - 10, (this.MdiParent.Height - this.Height) / 2 - 35);
         }
 
