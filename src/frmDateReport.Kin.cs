@@ -21,17 +21,20 @@ namespace Restaurant
     }
 
     /// <summary>
-    /// Ledger report: a posting's row for a ledger is the one with the ledger as DrLId, its
-    /// debit in AmountD and its credit in AmountC.
+    /// Ledger report. A posting's row for a ledger is the one naming it as CrLId; its debit is
+    /// AmountD and its credit AmountC, the other way round for a bill posted with CrDr 0, as the
+    /// trial balance reads them.
     /// </summary>
     public class frmAccountsReport : frmDateReport
     {
+        internal const string Postings = "SELECT [CrLId] AS [LedgerId],[TrDate],[TrNo],[TrType],[Particulars],[MainId],CASE WHEN [CrDr]=0 AND [TrType]='RBill' THEN [AmountC] ELSE [AmountD] END AS [Debit],CASE WHEN [CrDr]=0 AND [TrType]='RBill' THEN [AmountD] ELSE [AmountC] END AS [Credit] FROM [tblAccount] WHERE [TrDate]>=@From AND [TrDate]<@To";
+
         public frmAccountsReport()
         {
             Text = "Ledger Report";
             ListName = "Ledger :";
             ListQuery = "SELECT [LedgerId],[LedgerName] FROM [tblLedger] WHERE [Active]='True' ORDER BY [LedgerName]";
-            Query = "SELECT [TrDate] AS [Date],[TrNo],[TrType],[Particulars],[AmountD] AS [Debit],[AmountC] AS [Credit],([AmountD]-[AmountC]) AS [Balance] FROM [tblAccount] WHERE [DrLId]=@Id AND [TrDate]>=@From AND [TrDate]<@To ORDER BY [TrDate],[MainId]";
+            Query = "SELECT [TrDate] AS [Date],[TrNo],[TrType],[Particulars],[Debit],[Credit],[Debit]-[Credit] AS [Balance] FROM (" + Postings + ") A WHERE [LedgerId]=@Id ORDER BY [TrDate],[MainId]";
         }
     }
 
@@ -47,7 +50,7 @@ namespace Restaurant
         protected frmAccounts(string title, string natures)
         {
             Text = title;
-            Query = "SELECT C.[Nature],C.[AccountGroup],B.[LedgerName],SUM(A.[AmountD]) AS [Debit],SUM(A.[AmountC]) AS [Credit],SUM(A.[AmountD]-A.[AmountC]) AS [Balance] FROM [tblAccount] A INNER JOIN [tblLedger] B ON A.[DrLId]=B.[LedgerId] INNER JOIN [tblAccountGroup] C ON B.[AccountGroupId]=C.[AccountGroupId] WHERE C.[Nature] IN (" + natures + ") AND A.[TrDate]>=@From AND A.[TrDate]<@To GROUP BY C.[Nature],C.[AccountGroup],B.[LedgerName] ORDER BY C.[Nature],C.[AccountGroup],B.[LedgerName]";
+            Query = "SELECT C.[Nature],C.[AccountGroup],B.[LedgerName],SUM(A.[Debit]) AS [Debit],SUM(A.[Credit]) AS [Credit],SUM(A.[Debit]-A.[Credit]) AS [Balance] FROM (" + frmAccountsReport.Postings + ") A INNER JOIN [tblLedger] B ON A.[LedgerId]=B.[LedgerId] INNER JOIN [tblAccountGroup] C ON B.[AccountGroupId]=C.[AccountGroupId] WHERE C.[Nature] IN (" + natures + ") GROUP BY C.[Nature],C.[AccountGroup],B.[LedgerName] ORDER BY C.[Nature],C.[AccountGroup],B.[LedgerName]";
         }
     }
 

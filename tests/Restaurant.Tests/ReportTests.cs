@@ -15,7 +15,7 @@ namespace Restaurant.Tests
 
         /// <summary>
         /// Two cash bills of today, 1001 (Tea 2 x 10, Coffee 1 x 30 with 5 tax: 55) and 1002
-        /// (Tea 3 x 10: 30), posted to the accounts as the bill screen posts them.
+        /// (Tea 3 x 10: 30), posted to the accounts as the bill screen posts a cash bill.
         /// </summary>
         private static void Bills()
         {
@@ -43,10 +43,10 @@ namespace Restaurant.Tests
                 Db.Execute("INSERT INTO [tblSalesDetail] ([SalesId],[ItemName],[ItemCode],[Qty],[Rate],[NetAmount],[TaxAmount],[TaxPer],[Amount]) VALUES (" + id + "," + line + ",0," + line.Split(',')[4] + ")");
             }
             clsAccounts accounts = new clsAccounts();
-            accounts.AccountsPosting(id, no.ToString(), DateTime.Today, "RBill", 1, 3, 0, "To Sales", (double)net, "", "By Cash", 0);
+            accounts.AccountsPosting(id, no.ToString(), DateTime.Today, "RBill", 1, 3, 1, "To Sales", (double)net, "", "By Cash", 0);
             if (tax > 0)
             {
-                accounts.AccountsPosting(id, no.ToString(), DateTime.Today, "RBill", 1, 35, 0, "To GST Collected", (double)tax, "", "By Cash", 0);
+                accounts.AccountsPosting(id, no.ToString(), DateTime.Today, "RBill", 1, 35, 1, "To GST Collected", (double)tax, "", "By Cash", 0);
             }
         }
 
@@ -137,7 +137,7 @@ namespace Restaurant.Tests
                 Ui.Call(ledger, "btnGenerateReport_Click");
                 Ui.DoEvents();
                 DataGridView dgv = Ui.Get<DataGridView>(main.MdiChildren.OfType<frmReport>().Single(), "dgv");
-                Assert.Equal(new[] { "1001 To Sales 50.00 0.00", "1001 To GST Collected 5.00 0.00", "1002 To Sales 30.00 0.00", "- - 85.00 0.00" },
+                Assert.Equal(new[] { "1001 By Cash 50.00 0.00", "1001 By Cash 5.00 0.00", "1002 By Cash 30.00 0.00", "- - 85.00 0.00" },
                     Rows(dgv, "TrNo", "Particulars", "Debit", "Credit"));
             });
         }
