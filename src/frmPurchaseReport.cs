@@ -305,7 +305,7 @@ namespace Restaurant
             Font f = new Font("Arial", 9, FontStyle.Bold);
             Brush b = Brushes.Black;
 
-            string[] Address = new string[500];
+            string[] Address = new string[0];
 
             int Maxcharacter_perline = 72;
             int actualcharacter_perline = 0;
