@@ -1071,8 +1071,7 @@ namespace Restaurant
             // 
             // dtpDate
             // 
-            this.dtpDate.CustomFormat = "dd-MMM-yyyy";
-            this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpDate.Location = new System.Drawing.Point(155, 18);
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Size = new System.Drawing.Size(110, 20);
@@ -1958,8 +1957,6 @@ namespace Restaurant
             // 
             // frmRBill
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1240, 850);
             this.Controls.Add(this.gpxCalculator);
             this.Controls.Add(this.groupBox8);
