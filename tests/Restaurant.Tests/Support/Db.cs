@@ -52,7 +52,7 @@ namespace Restaurant.Tests
             }
             started = true;
             string data = Path.Combine(Path.GetTempPath(), "restaurant-tests-" + Port);
-            Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 30000).ToString());
+            Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 10000).ToString());
             if (Directory.Exists(data))
             {
                 Script("stop", data);
@@ -61,7 +61,7 @@ namespace Restaurant.Tests
             Directory.CreateDirectory(data);
             Script("start", data);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Script("stop", data);
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/Control Panel/International"));
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/control panel/international"));
             string ini = Path.Combine(StartupPath, "Resources", "ServerName.ini");
             if (File.Exists(ini))
             {
