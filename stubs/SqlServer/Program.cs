@@ -59,7 +59,7 @@ public static class Program
                     string inst = Encoding.ASCII.GetString(m.Buffer, 1, m.Buffer.Length - 1).TrimEnd('\0');
                     if (!inst.Equals(Instance, StringComparison.OrdinalIgnoreCase)) continue;
                 }
-                string s = $"ServerName;{Environment.MachineName};InstanceName;{Instance};IsClustered;No;Version;15.0.2000.5;tcp;{tdsPort};;";
+                string s = $"ServerName;127.0.0.1;InstanceName;{Instance};IsClustered;No;Version;15.0.2000.5;tcp;{tdsPort};;";
                 var body = Encoding.ASCII.GetBytes(s);
                 var resp = new byte[3 + body.Length];
                 resp[0] = 5; resp[1] = (byte)body.Length; resp[2] = (byte)(body.Length >> 8);

@@ -82,6 +82,15 @@ namespace Restaurant.Tests
         public void DirectBillFromTheKotScreenIsSavedInTheAccessFile()
         {
             KOTTests.Seed();
+            Db.Execute("DELETE FROM [tblApplicationSettings] WHERE [KeyName] IN ('RBillCopy','KOTBillCopy','RBillPrint','RBillPrinterName','KOTSetPrinterName','ItemPrintSize')");
+            foreach (string[] key in new[] { new[] { "RBillCopy", "1" }, new[] { "KOTBillCopy", "1" }, new[] { "RBillPrint", "True" }, new[] { "RBillPrinterName", "PDF" }, new[] { "KOTSetPrinterName", "PDF" }, new[] { "ItemPrintSize", "9" } })
+            {
+                Db.Execute("INSERT INTO [tblApplicationSettings] ([KeyName],[KeyValue]) VALUES (@p0,@p1)", key[0], key[1]);
+            }
+            if (Db.Scalar("SELECT COUNT(*) FROM [tblRestaurantSettings]").ToString() == "0")
+            {
+                new Class.clsRestaurant().ExecuteRestaurantQueryInsert("Test Restaurant", "1 Main Street", "", "", "", "Thank you", 1, "");
+            }
             string file = Path.Combine(Application.StartupPath, "Xenia.accdb");
             Ui.Run(() =>
             {
@@ -94,7 +103,7 @@ namespace Restaurant.Tests
                 KOTTests.Press(Ui.Get<FlowLayoutPanel>(kot, "flp"), "Coffee");
                 Ui.Get<CheckBox>(kot, "chkBill").Checked = true;
                 Ui.Get<Button>(kot, "btnSave").PerformClick();
-                Assert.DoesNotContain(Ui.Messages, m => m.Contains("not implemented"));
+                Assert.Empty(Ui.Messages);
             });
             // The program's own OleDb types (not Mono's) read the file back.
             Type connection = typeof(frmKOT).Assembly.GetType("System.Data.OleDb.OleDbConnection");
@@ -125,7 +134,7 @@ namespace Restaurant.Tests
                 Assert.NotEqual("", Ui.Get<TextBox>(register, "txtAuthentication").Text);
                 Ui.Call(register, "btnActivate_Click");
                 Ui.Get<TextBox>(register, "txtCDKey").Text = "CDKEY-1234";
-                Ui.Get<TextBox>(register, "txtActivation").Text = "WRONG-CODE";
+                Ui.Get<TextBox>(register, "txtActivation").Text = "12345";
                 Ui.Call(register, "btnActivate_Click");
                 Assert.Equal(new[] { "Please Enter CD Key", "Activation Failed" }, Ui.Messages.ToArray());
             });
