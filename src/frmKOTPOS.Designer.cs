@@ -516,8 +516,7 @@ namespace Restaurant
             // 
             // dtpDate
             // 
-            this.dtpDate.CustomFormat = "dd-MMM-yyyy";
-            this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpDate.Location = new System.Drawing.Point(8, 42);
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Size = new System.Drawing.Size(172, 20);
@@ -1163,8 +1162,7 @@ namespace Restaurant
             // 
             // dtpPosDate
             // 
-            this.dtpPosDate.CustomFormat = "dd-MMM-yyyy";
-            this.dtpPosDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpPosDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpPosDate.Location = new System.Drawing.Point(80, 44);
             this.dtpPosDate.Name = "dtpPosDate";
             this.dtpPosDate.Size = new System.Drawing.Size(150, 20);
