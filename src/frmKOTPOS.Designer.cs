@@ -302,29 +302,29 @@ namespace Restaurant
             this.groupBox1.Controls.Add(this.btnDeliveryDashBoard);
             this.groupBox1.Location = new System.Drawing.Point(3, 0);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(376, 54);
+            this.groupBox1.Size = new System.Drawing.Size(314, 45);
             // 
             // btnKOT
             // 
-            this.btnKOT.Location = new System.Drawing.Point(8, 13);
+            this.btnKOT.Location = new System.Drawing.Point(7, 11);
             this.btnKOT.Name = "btnKOT";
-            this.btnKOT.Size = new System.Drawing.Size(100, 34);
+            this.btnKOT.Size = new System.Drawing.Size(84, 28);
             this.btnKOT.Text = "KOT";
             this.btnKOT.Click += new System.EventHandler(this.btnKOT_Click);
             // 
             // btnPOS
             // 
-            this.btnPOS.Location = new System.Drawing.Point(114, 13);
+            this.btnPOS.Location = new System.Drawing.Point(95, 11);
             this.btnPOS.Name = "btnPOS";
-            this.btnPOS.Size = new System.Drawing.Size(100, 34);
+            this.btnPOS.Size = new System.Drawing.Size(84, 28);
             this.btnPOS.Text = "POS";
             this.btnPOS.Click += new System.EventHandler(this.btnPOS_Click);
             // 
             // btnDeliveryDashBoard
             // 
-            this.btnDeliveryDashBoard.Location = new System.Drawing.Point(220, 13);
+            this.btnDeliveryDashBoard.Location = new System.Drawing.Point(184, 11);
             this.btnDeliveryDashBoard.Name = "btnDeliveryDashBoard";
-            this.btnDeliveryDashBoard.Size = new System.Drawing.Size(150, 34);
+            this.btnDeliveryDashBoard.Size = new System.Drawing.Size(125, 28);
             this.btnDeliveryDashBoard.Text = "Delivery Dashboard";
             this.btnDeliveryDashBoard.Click += new System.EventHandler(this.btnDeliveryDashBoard_Click);
             // 
@@ -339,71 +339,71 @@ namespace Restaurant
             this.groupBox7.Controls.Add(this.btnCharge);
             this.groupBox7.Controls.Add(this.lblCharge);
             this.groupBox7.Controls.Add(this.lblCustomerid);
-            this.groupBox7.Location = new System.Drawing.Point(383, 0);
+            this.groupBox7.Location = new System.Drawing.Point(320, 0);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Size = new System.Drawing.Size(878, 54);
+            this.groupBox7.Size = new System.Drawing.Size(733, 45);
             // 
             // btnCustomer
             // 
-            this.btnCustomer.Location = new System.Drawing.Point(8, 13);
+            this.btnCustomer.Location = new System.Drawing.Point(7, 11);
             this.btnCustomer.Name = "btnCustomer";
-            this.btnCustomer.Size = new System.Drawing.Size(90, 34);
+            this.btnCustomer.Size = new System.Drawing.Size(75, 28);
             this.btnCustomer.Text = "Customer";
             this.btnCustomer.Click += new System.EventHandler(this.btnCustomer_Click);
             // 
             // lblCustomer
             // 
-            this.lblCustomer.Location = new System.Drawing.Point(102, 23);
+            this.lblCustomer.Location = new System.Drawing.Point(85, 19);
             this.lblCustomer.Name = "lblCustomer";
-            this.lblCustomer.Size = new System.Drawing.Size(120, 18);
+            this.lblCustomer.Size = new System.Drawing.Size(100, 15);
             // 
             // btnTableSelect
             // 
-            this.btnTableSelect.Location = new System.Drawing.Point(226, 13);
+            this.btnTableSelect.Location = new System.Drawing.Point(189, 11);
             this.btnTableSelect.Name = "btnTableSelect";
-            this.btnTableSelect.Size = new System.Drawing.Size(90, 34);
+            this.btnTableSelect.Size = new System.Drawing.Size(75, 28);
             this.btnTableSelect.Text = "Table";
             this.btnTableSelect.Click += new System.EventHandler(this.btnTableSelect_Click);
             // 
             // lblTable
             // 
-            this.lblTable.Location = new System.Drawing.Point(320, 23);
+            this.lblTable.Location = new System.Drawing.Point(267, 19);
             this.lblTable.Name = "lblTable";
-            this.lblTable.Size = new System.Drawing.Size(120, 18);
+            this.lblTable.Size = new System.Drawing.Size(100, 15);
             // 
             // btnWaiter
             // 
-            this.btnWaiter.Location = new System.Drawing.Point(444, 13);
+            this.btnWaiter.Location = new System.Drawing.Point(371, 11);
             this.btnWaiter.Name = "btnWaiter";
-            this.btnWaiter.Size = new System.Drawing.Size(90, 34);
+            this.btnWaiter.Size = new System.Drawing.Size(75, 28);
             this.btnWaiter.Text = "Waiter";
             this.btnWaiter.Click += new System.EventHandler(this.btnWaiter_Click_1);
             // 
             // lblWaiterName
             // 
-            this.lblWaiterName.Location = new System.Drawing.Point(538, 23);
+            this.lblWaiterName.Location = new System.Drawing.Point(449, 19);
             this.lblWaiterName.Name = "lblWaiterName";
-            this.lblWaiterName.Size = new System.Drawing.Size(120, 18);
+            this.lblWaiterName.Size = new System.Drawing.Size(100, 15);
             // 
             // btnCharge
             // 
-            this.btnCharge.Location = new System.Drawing.Point(662, 13);
+            this.btnCharge.Location = new System.Drawing.Point(553, 11);
             this.btnCharge.Name = "btnCharge";
-            this.btnCharge.Size = new System.Drawing.Size(90, 34);
+            this.btnCharge.Size = new System.Drawing.Size(75, 28);
             this.btnCharge.Text = "Type";
             this.btnCharge.Click += new System.EventHandler(this.btnCharge_Click);
             // 
             // lblCharge
             // 
-            this.lblCharge.Location = new System.Drawing.Point(756, 23);
+            this.lblCharge.Location = new System.Drawing.Point(631, 19);
             this.lblCharge.Name = "lblCharge";
-            this.lblCharge.Size = new System.Drawing.Size(120, 18);
+            this.lblCharge.Size = new System.Drawing.Size(100, 15);
             // 
             // lblCustomerid
             // 
-            this.lblCustomerid.Location = new System.Drawing.Point(840, 23);
+            this.lblCustomerid.Location = new System.Drawing.Point(701, 19);
             this.lblCustomerid.Name = "lblCustomerid";
-            this.lblCustomerid.Size = new System.Drawing.Size(30, 18);
+            this.lblCustomerid.Size = new System.Drawing.Size(25, 15);
             this.lblCustomerid.Visible = false;
             // 
             // gbNarration
@@ -413,46 +413,46 @@ namespace Restaurant
             this.gbNarration.Controls.Add(this.btnNarrationEnter);
             this.gbNarration.Controls.Add(this.btnNarrationClear);
             this.gbNarration.Controls.Add(this.btnNarrationClose);
-            this.gbNarration.Location = new System.Drawing.Point(350, 250);
+            this.gbNarration.Location = new System.Drawing.Point(292, 209);
             this.gbNarration.Name = "gbNarration";
-            this.gbNarration.Size = new System.Drawing.Size(560, 300);
+            this.gbNarration.Size = new System.Drawing.Size(468, 250);
             this.gbNarration.Text = "Narration";
             this.gbNarration.Visible = false;
             // 
             // flpNarration
             // 
             this.flpNarration.AutoScroll = true;
-            this.flpNarration.Location = new System.Drawing.Point(6, 16);
+            this.flpNarration.Location = new System.Drawing.Point(5, 13);
             this.flpNarration.Name = "flpNarration";
-            this.flpNarration.Size = new System.Drawing.Size(548, 200);
+            this.flpNarration.Size = new System.Drawing.Size(458, 167);
             // 
             // txtNarrationEdit
             // 
-            this.txtNarrationEdit.Location = new System.Drawing.Point(6, 222);
+            this.txtNarrationEdit.Location = new System.Drawing.Point(5, 185);
             this.txtNarrationEdit.Name = "txtNarrationEdit";
-            this.txtNarrationEdit.Size = new System.Drawing.Size(548, 20);
+            this.txtNarrationEdit.Size = new System.Drawing.Size(458, 17);
             // 
             // btnNarrationEnter
             // 
-            this.btnNarrationEnter.Location = new System.Drawing.Point(6, 250);
+            this.btnNarrationEnter.Location = new System.Drawing.Point(5, 209);
             this.btnNarrationEnter.Name = "btnNarrationEnter";
-            this.btnNarrationEnter.Size = new System.Drawing.Size(120, 40);
+            this.btnNarrationEnter.Size = new System.Drawing.Size(100, 33);
             this.btnNarrationEnter.Text = "Enter";
             this.btnNarrationEnter.Click += new System.EventHandler(this.btnNarrationEnter_Click);
             // 
             // btnNarrationClear
             // 
-            this.btnNarrationClear.Location = new System.Drawing.Point(132, 250);
+            this.btnNarrationClear.Location = new System.Drawing.Point(110, 209);
             this.btnNarrationClear.Name = "btnNarrationClear";
-            this.btnNarrationClear.Size = new System.Drawing.Size(120, 40);
+            this.btnNarrationClear.Size = new System.Drawing.Size(100, 33);
             this.btnNarrationClear.Text = "Clear";
             this.btnNarrationClear.Click += new System.EventHandler(this.btnNarrationClear_Click);
             // 
             // btnNarrationClose
             // 
-            this.btnNarrationClose.Location = new System.Drawing.Point(258, 250);
+            this.btnNarrationClose.Location = new System.Drawing.Point(215, 209);
             this.btnNarrationClose.Name = "btnNarrationClose";
-            this.btnNarrationClose.Size = new System.Drawing.Size(120, 40);
+            this.btnNarrationClose.Size = new System.Drawing.Size(100, 33);
             this.btnNarrationClose.Text = "Close";
             this.btnNarrationClose.Click += new System.EventHandler(this.btnNarrationClose_Click);
             // 
@@ -465,9 +465,9 @@ namespace Restaurant
             this.groupBox2.Controls.Add(this.groupBox8);
             this.groupBox2.Controls.Add(this.groupBox5);
             this.groupBox2.Controls.Add(this.groupBox4);
-            this.groupBox2.Location = new System.Drawing.Point(3, 56);
+            this.groupBox2.Location = new System.Drawing.Point(3, 47);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(1258, 872);
+            this.groupBox2.Size = new System.Drawing.Size(1050, 728);
             this.groupBox2.Text = "KOT";
             // 
             // groupBox3
@@ -484,95 +484,95 @@ namespace Restaurant
             this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Controls.Add(this.txtNarration);
             this.groupBox3.Controls.Add(this.btnClose);
-            this.groupBox3.Location = new System.Drawing.Point(6, 14);
+            this.groupBox3.Location = new System.Drawing.Point(5, 12);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(390, 132);
+            this.groupBox3.Size = new System.Drawing.Size(326, 110);
             // 
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(8, 20);
+            this.label16.Location = new System.Drawing.Point(7, 17);
             this.label16.Name = "label16";
             this.label16.Text = "KOT No";
             // 
             // lblKOTNo
             // 
-            this.lblKOTNo.Location = new System.Drawing.Point(80, 20);
+            this.lblKOTNo.Location = new System.Drawing.Point(67, 17);
             this.lblKOTNo.Name = "lblKOTNo";
-            this.lblKOTNo.Size = new System.Drawing.Size(100, 18);
+            this.lblKOTNo.Size = new System.Drawing.Size(84, 15);
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(190, 20);
+            this.label2.Location = new System.Drawing.Point(159, 17);
             this.label2.Name = "label2";
             this.label2.Text = "Date";
             // 
             // lblDate
             // 
-            this.lblDate.Location = new System.Drawing.Point(240, 20);
+            this.lblDate.Location = new System.Drawing.Point(200, 17);
             this.lblDate.Name = "lblDate";
-            this.lblDate.Size = new System.Drawing.Size(140, 18);
+            this.lblDate.Size = new System.Drawing.Size(117, 15);
             // 
             // dtpDate
             // 
             this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpDate.Location = new System.Drawing.Point(8, 42);
+            this.dtpDate.Location = new System.Drawing.Point(7, 35);
             this.dtpDate.Name = "dtpDate";
-            this.dtpDate.Size = new System.Drawing.Size(172, 20);
+            this.dtpDate.Size = new System.Drawing.Size(144, 17);
             // 
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(190, 46);
+            this.label3.Location = new System.Drawing.Point(159, 38);
             this.label3.Name = "label3";
             this.label3.Text = "Time";
             // 
             // lblTime
             // 
-            this.lblTime.Location = new System.Drawing.Point(240, 46);
+            this.lblTime.Location = new System.Drawing.Point(200, 38);
             this.lblTime.Name = "lblTime";
-            this.lblTime.Size = new System.Drawing.Size(140, 18);
+            this.lblTime.Size = new System.Drawing.Size(117, 15);
             // 
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(8, 73);
+            this.label8.Location = new System.Drawing.Point(7, 61);
             this.label8.Name = "label8";
             this.label8.Text = "Pax";
             // 
             // txtPax
             // 
-            this.txtPax.Location = new System.Drawing.Point(80, 70);
+            this.txtPax.Location = new System.Drawing.Point(67, 58);
             this.txtPax.Name = "txtPax";
-            this.txtPax.Size = new System.Drawing.Size(100, 20);
+            this.txtPax.Size = new System.Drawing.Size(84, 17);
             // 
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(8, 101);
+            this.label7.Location = new System.Drawing.Point(7, 84);
             this.label7.Name = "label7";
             this.label7.Text = "Narration";
             // 
             // txtNarration
             // 
-            this.txtNarration.Location = new System.Drawing.Point(80, 98);
+            this.txtNarration.Location = new System.Drawing.Point(67, 82);
             this.txtNarration.Name = "txtNarration";
-            this.txtNarration.Size = new System.Drawing.Size(210, 20);
+            this.txtNarration.Size = new System.Drawing.Size(175, 17);
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(300, 68);
+            this.btnClose.Location = new System.Drawing.Point(250, 57);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(82, 52);
+            this.btnClose.Size = new System.Drawing.Size(68, 43);
             this.btnClose.Text = "Close";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // btnCategoryLoad
             // 
-            this.btnCategoryLoad.Location = new System.Drawing.Point(6, 150);
+            this.btnCategoryLoad.Location = new System.Drawing.Point(5, 125);
             this.btnCategoryLoad.Name = "btnCategoryLoad";
-            this.btnCategoryLoad.Size = new System.Drawing.Size(390, 34);
+            this.btnCategoryLoad.Size = new System.Drawing.Size(326, 28);
             this.btnCategoryLoad.Text = "Categories";
             this.btnCategoryLoad.Click += new System.EventHandler(this.btnCategoryLoad_Click);
             // 
@@ -592,118 +592,118 @@ namespace Restaurant
             this.gpxbigCalculator.Controls.Add(this.btnLdot);
             this.gpxbigCalculator.Controls.Add(this.btnLClear);
             this.gpxbigCalculator.Controls.Add(this.btnLEnter);
-            this.gpxbigCalculator.Location = new System.Drawing.Point(6, 188);
+            this.gpxbigCalculator.Location = new System.Drawing.Point(5, 157);
             this.gpxbigCalculator.Name = "gpxbigCalculator";
-            this.gpxbigCalculator.Size = new System.Drawing.Size(388, 298);
+            this.gpxbigCalculator.Size = new System.Drawing.Size(324, 249);
             this.gpxbigCalculator.Visible = false;
             // 
             // txtL
             // 
-            this.txtL.Location = new System.Drawing.Point(10, 18);
+            this.txtL.Location = new System.Drawing.Point(8, 15);
             this.txtL.Name = "txtL";
-            this.txtL.Size = new System.Drawing.Size(368, 20);
+            this.txtL.Size = new System.Drawing.Size(307, 17);
             // 
             // btnL7
             // 
-            this.btnL7.Location = new System.Drawing.Point(10, 44);
+            this.btnL7.Location = new System.Drawing.Point(8, 37);
             this.btnL7.Name = "btnL7";
-            this.btnL7.Size = new System.Drawing.Size(89, 60);
+            this.btnL7.Size = new System.Drawing.Size(74, 50);
             this.btnL7.Text = "7";
             this.btnL7.Click += new System.EventHandler(this.btnL7_Click);
             // 
             // btnL8
             // 
-            this.btnL8.Location = new System.Drawing.Point(103, 44);
+            this.btnL8.Location = new System.Drawing.Point(86, 37);
             this.btnL8.Name = "btnL8";
-            this.btnL8.Size = new System.Drawing.Size(89, 60);
+            this.btnL8.Size = new System.Drawing.Size(74, 50);
             this.btnL8.Text = "8";
             this.btnL8.Click += new System.EventHandler(this.btnL8_Click);
             // 
             // btnL9
             // 
-            this.btnL9.Location = new System.Drawing.Point(196, 44);
+            this.btnL9.Location = new System.Drawing.Point(164, 37);
             this.btnL9.Name = "btnL9";
-            this.btnL9.Size = new System.Drawing.Size(89, 60);
+            this.btnL9.Size = new System.Drawing.Size(74, 50);
             this.btnL9.Text = "9";
             this.btnL9.Click += new System.EventHandler(this.btnL9_Click);
             // 
             // btnL4
             // 
-            this.btnL4.Location = new System.Drawing.Point(10, 108);
+            this.btnL4.Location = new System.Drawing.Point(8, 90);
             this.btnL4.Name = "btnL4";
-            this.btnL4.Size = new System.Drawing.Size(89, 60);
+            this.btnL4.Size = new System.Drawing.Size(74, 50);
             this.btnL4.Text = "4";
             this.btnL4.Click += new System.EventHandler(this.btnL4_Click);
             // 
             // btnL5
             // 
-            this.btnL5.Location = new System.Drawing.Point(103, 108);
+            this.btnL5.Location = new System.Drawing.Point(86, 90);
             this.btnL5.Name = "btnL5";
-            this.btnL5.Size = new System.Drawing.Size(89, 60);
+            this.btnL5.Size = new System.Drawing.Size(74, 50);
             this.btnL5.Text = "5";
             this.btnL5.Click += new System.EventHandler(this.btnL5_Click);
             // 
             // btnL6
             // 
-            this.btnL6.Location = new System.Drawing.Point(196, 108);
+            this.btnL6.Location = new System.Drawing.Point(164, 90);
             this.btnL6.Name = "btnL6";
-            this.btnL6.Size = new System.Drawing.Size(89, 60);
+            this.btnL6.Size = new System.Drawing.Size(74, 50);
             this.btnL6.Text = "6";
             this.btnL6.Click += new System.EventHandler(this.btnL6_Click);
             // 
             // btnL1
             // 
-            this.btnL1.Location = new System.Drawing.Point(10, 172);
+            this.btnL1.Location = new System.Drawing.Point(8, 144);
             this.btnL1.Name = "btnL1";
-            this.btnL1.Size = new System.Drawing.Size(89, 60);
+            this.btnL1.Size = new System.Drawing.Size(74, 50);
             this.btnL1.Text = "1";
             this.btnL1.Click += new System.EventHandler(this.btnL1_Click);
             // 
             // btnL2
             // 
-            this.btnL2.Location = new System.Drawing.Point(103, 172);
+            this.btnL2.Location = new System.Drawing.Point(86, 144);
             this.btnL2.Name = "btnL2";
-            this.btnL2.Size = new System.Drawing.Size(89, 60);
+            this.btnL2.Size = new System.Drawing.Size(74, 50);
             this.btnL2.Text = "2";
             this.btnL2.Click += new System.EventHandler(this.btnL2_Click);
             // 
             // btnL3
             // 
-            this.btnL3.Location = new System.Drawing.Point(196, 172);
+            this.btnL3.Location = new System.Drawing.Point(164, 144);
             this.btnL3.Name = "btnL3";
-            this.btnL3.Size = new System.Drawing.Size(89, 60);
+            this.btnL3.Size = new System.Drawing.Size(74, 50);
             this.btnL3.Text = "3";
             this.btnL3.Click += new System.EventHandler(this.btnL3_Click);
             // 
             // btnL0
             // 
-            this.btnL0.Location = new System.Drawing.Point(10, 236);
+            this.btnL0.Location = new System.Drawing.Point(8, 197);
             this.btnL0.Name = "btnL0";
-            this.btnL0.Size = new System.Drawing.Size(182, 60);
+            this.btnL0.Size = new System.Drawing.Size(152, 50);
             this.btnL0.Text = "0";
             this.btnL0.Click += new System.EventHandler(this.btnL0_Click);
             // 
             // btnLdot
             // 
-            this.btnLdot.Location = new System.Drawing.Point(196, 236);
+            this.btnLdot.Location = new System.Drawing.Point(164, 197);
             this.btnLdot.Name = "btnLdot";
-            this.btnLdot.Size = new System.Drawing.Size(89, 60);
+            this.btnLdot.Size = new System.Drawing.Size(74, 50);
             this.btnLdot.Text = ".";
             this.btnLdot.Click += new System.EventHandler(this.btnLdot_Click);
             // 
             // btnLClear
             // 
-            this.btnLClear.Location = new System.Drawing.Point(289, 44);
+            this.btnLClear.Location = new System.Drawing.Point(241, 37);
             this.btnLClear.Name = "btnLClear";
-            this.btnLClear.Size = new System.Drawing.Size(89, 60);
+            this.btnLClear.Size = new System.Drawing.Size(74, 50);
             this.btnLClear.Text = "Back";
             this.btnLClear.Click += new System.EventHandler(this.btnLClear_Click);
             // 
             // btnLEnter
             // 
-            this.btnLEnter.Location = new System.Drawing.Point(289, 108);
+            this.btnLEnter.Location = new System.Drawing.Point(241, 90);
             this.btnLEnter.Name = "btnLEnter";
-            this.btnLEnter.Size = new System.Drawing.Size(89, 188);
+            this.btnLEnter.Size = new System.Drawing.Size(74, 157);
             this.btnLEnter.Text = "Enter";
             this.btnLEnter.Click += new System.EventHandler(this.btnLEnter_Click);
             // 
@@ -711,9 +711,9 @@ namespace Restaurant
             // 
             this.flpCategory.AutoScroll = true;
             this.flpCategory.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.flpCategory.Location = new System.Drawing.Point(6, 188);
+            this.flpCategory.Location = new System.Drawing.Point(5, 157);
             this.flpCategory.Name = "flpCategory";
-            this.flpCategory.Size = new System.Drawing.Size(390, 330);
+            this.flpCategory.Size = new System.Drawing.Size(326, 276);
             // 
             // groupBox8
             // 
@@ -727,88 +727,88 @@ namespace Restaurant
             this.groupBox8.Controls.Add(this.label6);
             this.groupBox8.Controls.Add(this.txtAmount);
             this.groupBox8.Controls.Add(this.btnAdd);
-            this.groupBox8.Location = new System.Drawing.Point(6, 522);
+            this.groupBox8.Location = new System.Drawing.Point(5, 436);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Size = new System.Drawing.Size(390, 160);
+            this.groupBox8.Size = new System.Drawing.Size(326, 134);
             this.groupBox8.Text = "Item";
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(8, 20);
+            this.label1.Location = new System.Drawing.Point(7, 17);
             this.label1.Name = "label1";
             this.label1.Text = "Item Code :";
             // 
             // lblItem
             // 
-            this.lblItem.Location = new System.Drawing.Point(100, 20);
+            this.lblItem.Location = new System.Drawing.Point(84, 17);
             this.lblItem.Name = "lblItem";
-            this.lblItem.Size = new System.Drawing.Size(200, 18);
+            this.lblItem.Size = new System.Drawing.Size(167, 15);
             // 
             // cmbItem
             // 
-            this.cmbItem.Location = new System.Drawing.Point(8, 44);
+            this.cmbItem.Location = new System.Drawing.Point(7, 37);
             this.cmbItem.Name = "cmbItem";
-            this.cmbItem.Size = new System.Drawing.Size(374, 21);
+            this.cmbItem.Size = new System.Drawing.Size(312, 18);
             this.cmbItem.SelectedIndexChanged += new System.EventHandler(this.cmbItem_SelectedIndexChanged);
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(8, 79);
+            this.label4.Location = new System.Drawing.Point(7, 66);
             this.label4.Name = "label4";
             this.label4.Text = "Qty";
             // 
             // txtQty
             // 
-            this.txtQty.Location = new System.Drawing.Point(60, 76);
+            this.txtQty.Location = new System.Drawing.Point(50, 63);
             this.txtQty.Name = "txtQty";
-            this.txtQty.Size = new System.Drawing.Size(80, 20);
+            this.txtQty.Size = new System.Drawing.Size(67, 17);
             this.txtQty.TextChanged += new System.EventHandler(this.txtQty_TextChanged);
             this.txtQty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQty_KeyDown);
             // 
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(150, 79);
+            this.label5.Location = new System.Drawing.Point(125, 66);
             this.label5.Name = "label5";
             this.label5.Text = "Rate";
             // 
             // txtRate
             // 
-            this.txtRate.Location = new System.Drawing.Point(200, 76);
+            this.txtRate.Location = new System.Drawing.Point(167, 63);
             this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(80, 20);
+            this.txtRate.Size = new System.Drawing.Size(67, 17);
             this.txtRate.TextChanged += new System.EventHandler(this.txtRate_TextChanged);
             this.txtRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRate_KeyDown);
             // 
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(8, 111);
+            this.label6.Location = new System.Drawing.Point(7, 93);
             this.label6.Name = "label6";
             this.label6.Text = "Amount";
             // 
             // txtAmount
             // 
-            this.txtAmount.Location = new System.Drawing.Point(60, 108);
+            this.txtAmount.Location = new System.Drawing.Point(50, 90);
             this.txtAmount.Name = "txtAmount";
-            this.txtAmount.Size = new System.Drawing.Size(80, 20);
+            this.txtAmount.Size = new System.Drawing.Size(67, 17);
             // 
             // btnAdd
             // 
-            this.btnAdd.Location = new System.Drawing.Point(290, 100);
+            this.btnAdd.Location = new System.Drawing.Point(242, 84);
             this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Size = new System.Drawing.Size(92, 50);
+            this.btnAdd.Size = new System.Drawing.Size(77, 42);
             this.btnAdd.Text = "Add";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.flp);
-            this.groupBox5.Location = new System.Drawing.Point(400, 14);
+            this.groupBox5.Location = new System.Drawing.Point(334, 12);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(296, 852);
+            this.groupBox5.Size = new System.Drawing.Size(247, 711);
             this.groupBox5.Text = "Items";
             // 
             // flp
@@ -828,42 +828,42 @@ namespace Restaurant
             this.groupBox4.Controls.Add(this.btnQtyMinus);
             this.groupBox4.Controls.Add(this.btnRemove);
             this.groupBox4.Controls.Add(this.groupBox6);
-            this.groupBox4.Location = new System.Drawing.Point(700, 14);
+            this.groupBox4.Location = new System.Drawing.Point(584, 12);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(552, 852);
+            this.groupBox4.Size = new System.Drawing.Size(461, 711);
             // 
             // gpxWaiterLogin
             // 
             this.gpxWaiterLogin.Controls.Add(this.label12);
             this.gpxWaiterLogin.Controls.Add(this.txtPassword);
             this.gpxWaiterLogin.Controls.Add(this.btnLogin);
-            this.gpxWaiterLogin.Location = new System.Drawing.Point(140, 300);
+            this.gpxWaiterLogin.Location = new System.Drawing.Point(117, 250);
             this.gpxWaiterLogin.Name = "gpxWaiterLogin";
-            this.gpxWaiterLogin.Size = new System.Drawing.Size(270, 100);
+            this.gpxWaiterLogin.Size = new System.Drawing.Size(225, 84);
             this.gpxWaiterLogin.Text = "Waiter Login";
             this.gpxWaiterLogin.Visible = false;
             // 
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(10, 23);
+            this.label12.Location = new System.Drawing.Point(8, 19);
             this.label12.Name = "label12";
             this.label12.Text = "Password";
             // 
             // txtPassword
             // 
-            this.txtPassword.Location = new System.Drawing.Point(90, 20);
+            this.txtPassword.Location = new System.Drawing.Point(75, 17);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
-            this.txtPassword.Size = new System.Drawing.Size(170, 20);
+            this.txtPassword.Size = new System.Drawing.Size(142, 17);
             this.txtPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPassword_KeyPress);
             this.txtPassword.Click += new System.EventHandler(this.txtPassword_Click);
             // 
             // btnLogin
             // 
-            this.btnLogin.Location = new System.Drawing.Point(90, 48);
+            this.btnLogin.Location = new System.Drawing.Point(75, 40);
             this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Size = new System.Drawing.Size(170, 40);
+            this.btnLogin.Size = new System.Drawing.Size(142, 33);
             this.btnLogin.Text = "Login";
             this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
             // 
@@ -884,126 +884,126 @@ namespace Restaurant
             this.gpxCalculator.Controls.Add(this.btnClear);
             this.gpxCalculator.Controls.Add(this.btnCClose);
             this.gpxCalculator.Controls.Add(this.btnEnter);
-            this.gpxCalculator.Location = new System.Drawing.Point(140, 40);
+            this.gpxCalculator.Location = new System.Drawing.Point(117, 33);
             this.gpxCalculator.Name = "gpxCalculator";
-            this.gpxCalculator.Size = new System.Drawing.Size(272, 218);
+            this.gpxCalculator.Size = new System.Drawing.Size(227, 182);
             this.gpxCalculator.Visible = false;
             // 
             // txt
             // 
-            this.txt.Location = new System.Drawing.Point(10, 18);
+            this.txt.Location = new System.Drawing.Point(8, 15);
             this.txt.Name = "txt";
-            this.txt.Size = new System.Drawing.Size(252, 20);
+            this.txt.Size = new System.Drawing.Size(210, 17);
             // 
             // btn7
             // 
-            this.btn7.Location = new System.Drawing.Point(10, 44);
+            this.btn7.Location = new System.Drawing.Point(8, 37);
             this.btn7.Name = "btn7";
-            this.btn7.Size = new System.Drawing.Size(60, 40);
+            this.btn7.Size = new System.Drawing.Size(50, 33);
             this.btn7.Text = "7";
             this.btn7.Click += new System.EventHandler(this.btn7_Click);
             // 
             // btn8
             // 
-            this.btn8.Location = new System.Drawing.Point(74, 44);
+            this.btn8.Location = new System.Drawing.Point(62, 37);
             this.btn8.Name = "btn8";
-            this.btn8.Size = new System.Drawing.Size(60, 40);
+            this.btn8.Size = new System.Drawing.Size(50, 33);
             this.btn8.Text = "8";
             this.btn8.Click += new System.EventHandler(this.btn8_Click);
             // 
             // btn9
             // 
-            this.btn9.Location = new System.Drawing.Point(138, 44);
+            this.btn9.Location = new System.Drawing.Point(115, 37);
             this.btn9.Name = "btn9";
-            this.btn9.Size = new System.Drawing.Size(60, 40);
+            this.btn9.Size = new System.Drawing.Size(50, 33);
             this.btn9.Text = "9";
             this.btn9.Click += new System.EventHandler(this.btn9_Click);
             // 
             // btn4
             // 
-            this.btn4.Location = new System.Drawing.Point(10, 88);
+            this.btn4.Location = new System.Drawing.Point(8, 73);
             this.btn4.Name = "btn4";
-            this.btn4.Size = new System.Drawing.Size(60, 40);
+            this.btn4.Size = new System.Drawing.Size(50, 33);
             this.btn4.Text = "4";
             this.btn4.Click += new System.EventHandler(this.btn4_Click);
             // 
             // btn5
             // 
-            this.btn5.Location = new System.Drawing.Point(74, 88);
+            this.btn5.Location = new System.Drawing.Point(62, 73);
             this.btn5.Name = "btn5";
-            this.btn5.Size = new System.Drawing.Size(60, 40);
+            this.btn5.Size = new System.Drawing.Size(50, 33);
             this.btn5.Text = "5";
             this.btn5.Click += new System.EventHandler(this.btn5_Click);
             // 
             // btn6
             // 
-            this.btn6.Location = new System.Drawing.Point(138, 88);
+            this.btn6.Location = new System.Drawing.Point(115, 73);
             this.btn6.Name = "btn6";
-            this.btn6.Size = new System.Drawing.Size(60, 40);
+            this.btn6.Size = new System.Drawing.Size(50, 33);
             this.btn6.Text = "6";
             this.btn6.Click += new System.EventHandler(this.btn6_Click);
             // 
             // btn1
             // 
-            this.btn1.Location = new System.Drawing.Point(10, 132);
+            this.btn1.Location = new System.Drawing.Point(8, 110);
             this.btn1.Name = "btn1";
-            this.btn1.Size = new System.Drawing.Size(60, 40);
+            this.btn1.Size = new System.Drawing.Size(50, 33);
             this.btn1.Text = "1";
             this.btn1.Click += new System.EventHandler(this.btn1_Click);
             // 
             // btn2
             // 
-            this.btn2.Location = new System.Drawing.Point(74, 132);
+            this.btn2.Location = new System.Drawing.Point(62, 110);
             this.btn2.Name = "btn2";
-            this.btn2.Size = new System.Drawing.Size(60, 40);
+            this.btn2.Size = new System.Drawing.Size(50, 33);
             this.btn2.Text = "2";
             this.btn2.Click += new System.EventHandler(this.btn2_Click);
             // 
             // btn3
             // 
-            this.btn3.Location = new System.Drawing.Point(138, 132);
+            this.btn3.Location = new System.Drawing.Point(115, 110);
             this.btn3.Name = "btn3";
-            this.btn3.Size = new System.Drawing.Size(60, 40);
+            this.btn3.Size = new System.Drawing.Size(50, 33);
             this.btn3.Text = "3";
             this.btn3.Click += new System.EventHandler(this.btn3_Click);
             // 
             // btn0
             // 
-            this.btn0.Location = new System.Drawing.Point(10, 176);
+            this.btn0.Location = new System.Drawing.Point(8, 147);
             this.btn0.Name = "btn0";
-            this.btn0.Size = new System.Drawing.Size(124, 40);
+            this.btn0.Size = new System.Drawing.Size(104, 33);
             this.btn0.Text = "0";
             this.btn0.Click += new System.EventHandler(this.btn0_Click);
             // 
             // btndot
             // 
-            this.btndot.Location = new System.Drawing.Point(138, 176);
+            this.btndot.Location = new System.Drawing.Point(115, 147);
             this.btndot.Name = "btndot";
-            this.btndot.Size = new System.Drawing.Size(60, 40);
+            this.btndot.Size = new System.Drawing.Size(50, 33);
             this.btndot.Text = ".";
             this.btndot.Click += new System.EventHandler(this.btndot_Click);
             // 
             // btnClear
             // 
-            this.btnClear.Location = new System.Drawing.Point(202, 44);
+            this.btnClear.Location = new System.Drawing.Point(169, 37);
             this.btnClear.Name = "btnClear";
-            this.btnClear.Size = new System.Drawing.Size(60, 40);
+            this.btnClear.Size = new System.Drawing.Size(50, 33);
             this.btnClear.Text = "Back";
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // btnCClose
             // 
-            this.btnCClose.Location = new System.Drawing.Point(202, 88);
+            this.btnCClose.Location = new System.Drawing.Point(169, 73);
             this.btnCClose.Name = "btnCClose";
-            this.btnCClose.Size = new System.Drawing.Size(60, 40);
+            this.btnCClose.Size = new System.Drawing.Size(50, 33);
             this.btnCClose.Text = "Close";
             this.btnCClose.Click += new System.EventHandler(this.btnCClose_Click);
             // 
             // btnEnter
             // 
-            this.btnEnter.Location = new System.Drawing.Point(202, 132);
+            this.btnEnter.Location = new System.Drawing.Point(169, 110);
             this.btnEnter.Name = "btnEnter";
-            this.btnEnter.Size = new System.Drawing.Size(60, 84);
+            this.btnEnter.Size = new System.Drawing.Size(50, 70);
             this.btnEnter.Text = "Enter";
             this.btnEnter.Click += new System.EventHandler(this.btnEnter_Click);
             // 
@@ -1020,52 +1020,52 @@ namespace Restaurant
             this.Charge});
             this.dgv.AllowUserToAddRows = false;
             this.dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgv.Location = new System.Drawing.Point(6, 18);
+            this.dgv.Location = new System.Drawing.Point(5, 15);
             this.dgv.MultiSelect = false;
             this.dgv.Name = "dgv";
             this.dgv.ReadOnly = true;
             this.dgv.RowHeadersVisible = false;
             this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgv.Size = new System.Drawing.Size(540, 560);
+            this.dgv.Size = new System.Drawing.Size(451, 468);
             this.dgv.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellClick);
             // 
             // btnUp
             // 
-            this.btnUp.Location = new System.Drawing.Point(6, 584);
+            this.btnUp.Location = new System.Drawing.Point(5, 488);
             this.btnUp.Name = "btnUp";
-            this.btnUp.Size = new System.Drawing.Size(100, 40);
+            this.btnUp.Size = new System.Drawing.Size(84, 33);
             this.btnUp.Text = "Up";
             this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
             // 
             // btnDown
             // 
-            this.btnDown.Location = new System.Drawing.Point(112, 584);
+            this.btnDown.Location = new System.Drawing.Point(94, 488);
             this.btnDown.Name = "btnDown";
-            this.btnDown.Size = new System.Drawing.Size(100, 40);
+            this.btnDown.Size = new System.Drawing.Size(84, 33);
             this.btnDown.Text = "Down";
             this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
             // 
             // btnQtyPlus
             // 
-            this.btnQtyPlus.Location = new System.Drawing.Point(218, 584);
+            this.btnQtyPlus.Location = new System.Drawing.Point(182, 488);
             this.btnQtyPlus.Name = "btnQtyPlus";
-            this.btnQtyPlus.Size = new System.Drawing.Size(100, 40);
+            this.btnQtyPlus.Size = new System.Drawing.Size(84, 33);
             this.btnQtyPlus.Text = "+";
             this.btnQtyPlus.Click += new System.EventHandler(this.btnQtyPlus_Click);
             // 
             // btnQtyMinus
             // 
-            this.btnQtyMinus.Location = new System.Drawing.Point(324, 584);
+            this.btnQtyMinus.Location = new System.Drawing.Point(271, 488);
             this.btnQtyMinus.Name = "btnQtyMinus";
-            this.btnQtyMinus.Size = new System.Drawing.Size(100, 40);
+            this.btnQtyMinus.Size = new System.Drawing.Size(84, 33);
             this.btnQtyMinus.Text = "-";
             this.btnQtyMinus.Click += new System.EventHandler(this.btnQtyMinus_Click);
             // 
             // btnRemove
             // 
-            this.btnRemove.Location = new System.Drawing.Point(430, 584);
+            this.btnRemove.Location = new System.Drawing.Point(359, 488);
             this.btnRemove.Name = "btnRemove";
-            this.btnRemove.Size = new System.Drawing.Size(116, 40);
+            this.btnRemove.Size = new System.Drawing.Size(97, 33);
             this.btnRemove.Text = "Remove";
             this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
             // 
@@ -1075,36 +1075,36 @@ namespace Restaurant
             this.groupBox6.Controls.Add(this.lblTotal);
             this.groupBox6.Controls.Add(this.cmbCounter);
             this.groupBox6.Controls.Add(this.btnSave);
-            this.groupBox6.Location = new System.Drawing.Point(6, 630);
+            this.groupBox6.Location = new System.Drawing.Point(5, 526);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(540, 110);
+            this.groupBox6.Size = new System.Drawing.Size(451, 92);
             // 
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(10, 26);
+            this.label21.Location = new System.Drawing.Point(8, 22);
             this.label21.Name = "label21";
             this.label21.Text = "Total";
             // 
             // lblTotal
             // 
             this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Bold);
-            this.lblTotal.Location = new System.Drawing.Point(80, 20);
+            this.lblTotal.Location = new System.Drawing.Point(67, 17);
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Size = new System.Drawing.Size(150, 26);
+            this.lblTotal.Size = new System.Drawing.Size(125, 22);
             this.lblTotal.Text = "0.00";
             // 
             // cmbCounter
             // 
-            this.cmbCounter.Location = new System.Drawing.Point(10, 64);
+            this.cmbCounter.Location = new System.Drawing.Point(8, 53);
             this.cmbCounter.Name = "cmbCounter";
-            this.cmbCounter.Size = new System.Drawing.Size(220, 21);
+            this.cmbCounter.Size = new System.Drawing.Size(184, 18);
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(330, 18);
+            this.btnSave.Location = new System.Drawing.Point(276, 15);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(200, 80);
+            this.btnSave.Size = new System.Drawing.Size(167, 67);
             this.btnSave.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
@@ -1119,9 +1119,9 @@ namespace Restaurant
             this.groupBox9.Controls.Add(this.grpKOTLIst);
             this.groupBox9.Controls.Add(this.gbItem);
             this.groupBox9.Controls.Add(this.groupBox11);
-            this.groupBox9.Location = new System.Drawing.Point(3, 56);
+            this.groupBox9.Location = new System.Drawing.Point(3, 47);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(1258, 872);
+            this.groupBox9.Size = new System.Drawing.Size(1050, 728);
             this.groupBox9.Text = "POS";
             this.groupBox9.Visible = false;
             // 
@@ -1136,76 +1136,76 @@ namespace Restaurant
             this.groupBox10.Controls.Add(this.label11);
             this.groupBox10.Controls.Add(this.txtPOSNarration);
             this.groupBox10.Controls.Add(this.btnPosClose);
-            this.groupBox10.Location = new System.Drawing.Point(6, 14);
+            this.groupBox10.Location = new System.Drawing.Point(5, 12);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(390, 132);
+            this.groupBox10.Size = new System.Drawing.Size(326, 110);
             // 
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(8, 20);
+            this.label9.Location = new System.Drawing.Point(7, 17);
             this.label9.Name = "label9";
             this.label9.Text = "Bill No";
             // 
             // lblBillNo
             // 
-            this.lblBillNo.Location = new System.Drawing.Point(80, 20);
+            this.lblBillNo.Location = new System.Drawing.Point(67, 17);
             this.lblBillNo.Name = "lblBillNo";
-            this.lblBillNo.Size = new System.Drawing.Size(100, 18);
+            this.lblBillNo.Size = new System.Drawing.Size(84, 15);
             // 
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(8, 47);
+            this.label19.Location = new System.Drawing.Point(7, 39);
             this.label19.Name = "label19";
             this.label19.Text = "Date";
             // 
             // dtpPosDate
             // 
             this.dtpPosDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpPosDate.Location = new System.Drawing.Point(80, 44);
+            this.dtpPosDate.Location = new System.Drawing.Point(67, 37);
             this.dtpPosDate.Name = "dtpPosDate";
-            this.dtpPosDate.Size = new System.Drawing.Size(150, 20);
+            this.dtpPosDate.Size = new System.Drawing.Size(125, 17);
             // 
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(8, 73);
+            this.label10.Location = new System.Drawing.Point(7, 61);
             this.label10.Name = "label10";
             this.label10.Text = "Pax";
             // 
             // txtPOSPax
             // 
-            this.txtPOSPax.Location = new System.Drawing.Point(80, 70);
+            this.txtPOSPax.Location = new System.Drawing.Point(67, 58);
             this.txtPOSPax.Name = "txtPOSPax";
-            this.txtPOSPax.Size = new System.Drawing.Size(100, 20);
+            this.txtPOSPax.Size = new System.Drawing.Size(84, 17);
             // 
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(8, 101);
+            this.label11.Location = new System.Drawing.Point(7, 84);
             this.label11.Name = "label11";
             this.label11.Text = "Narration";
             // 
             // txtPOSNarration
             // 
-            this.txtPOSNarration.Location = new System.Drawing.Point(80, 98);
+            this.txtPOSNarration.Location = new System.Drawing.Point(67, 82);
             this.txtPOSNarration.Name = "txtPOSNarration";
-            this.txtPOSNarration.Size = new System.Drawing.Size(210, 20);
+            this.txtPOSNarration.Size = new System.Drawing.Size(175, 17);
             // 
             // btnPosClose
             // 
-            this.btnPosClose.Location = new System.Drawing.Point(300, 68);
+            this.btnPosClose.Location = new System.Drawing.Point(250, 57);
             this.btnPosClose.Name = "btnPosClose";
-            this.btnPosClose.Size = new System.Drawing.Size(82, 52);
+            this.btnPosClose.Size = new System.Drawing.Size(68, 43);
             this.btnPosClose.Text = "Close";
             this.btnPosClose.Click += new System.EventHandler(this.btnPosClose_Click);
             // 
             // btnPOSCategoryLoad
             // 
-            this.btnPOSCategoryLoad.Location = new System.Drawing.Point(6, 150);
+            this.btnPOSCategoryLoad.Location = new System.Drawing.Point(5, 125);
             this.btnPOSCategoryLoad.Name = "btnPOSCategoryLoad";
-            this.btnPOSCategoryLoad.Size = new System.Drawing.Size(390, 34);
+            this.btnPOSCategoryLoad.Size = new System.Drawing.Size(326, 28);
             this.btnPOSCategoryLoad.Text = "Categories";
             this.btnPOSCategoryLoad.Click += new System.EventHandler(this.btnPOSCategoryLoad_Click);
             // 
@@ -1225,118 +1225,118 @@ namespace Restaurant
             this.grpboxNumericKeypad.Controls.Add(this.btnPosLdot);
             this.grpboxNumericKeypad.Controls.Add(this.btnPosLback);
             this.grpboxNumericKeypad.Controls.Add(this.btnPosLEnter);
-            this.grpboxNumericKeypad.Location = new System.Drawing.Point(6, 188);
+            this.grpboxNumericKeypad.Location = new System.Drawing.Point(5, 157);
             this.grpboxNumericKeypad.Name = "grpboxNumericKeypad";
-            this.grpboxNumericKeypad.Size = new System.Drawing.Size(388, 298);
+            this.grpboxNumericKeypad.Size = new System.Drawing.Size(324, 249);
             this.grpboxNumericKeypad.Visible = false;
             // 
             // txtPosL
             // 
-            this.txtPosL.Location = new System.Drawing.Point(10, 18);
+            this.txtPosL.Location = new System.Drawing.Point(8, 15);
             this.txtPosL.Name = "txtPosL";
-            this.txtPosL.Size = new System.Drawing.Size(368, 20);
+            this.txtPosL.Size = new System.Drawing.Size(307, 17);
             // 
             // btnPosL7
             // 
-            this.btnPosL7.Location = new System.Drawing.Point(10, 44);
+            this.btnPosL7.Location = new System.Drawing.Point(8, 37);
             this.btnPosL7.Name = "btnPosL7";
-            this.btnPosL7.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL7.Size = new System.Drawing.Size(74, 50);
             this.btnPosL7.Text = "7";
             this.btnPosL7.Click += new System.EventHandler(this.btnPosL7_Click);
             // 
             // btnPosL8
             // 
-            this.btnPosL8.Location = new System.Drawing.Point(103, 44);
+            this.btnPosL8.Location = new System.Drawing.Point(86, 37);
             this.btnPosL8.Name = "btnPosL8";
-            this.btnPosL8.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL8.Size = new System.Drawing.Size(74, 50);
             this.btnPosL8.Text = "8";
             this.btnPosL8.Click += new System.EventHandler(this.btnPosL8_Click);
             // 
             // btnPosL9
             // 
-            this.btnPosL9.Location = new System.Drawing.Point(196, 44);
+            this.btnPosL9.Location = new System.Drawing.Point(164, 37);
             this.btnPosL9.Name = "btnPosL9";
-            this.btnPosL9.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL9.Size = new System.Drawing.Size(74, 50);
             this.btnPosL9.Text = "9";
             this.btnPosL9.Click += new System.EventHandler(this.btnPosL9_Click);
             // 
             // btnPosL4
             // 
-            this.btnPosL4.Location = new System.Drawing.Point(10, 108);
+            this.btnPosL4.Location = new System.Drawing.Point(8, 90);
             this.btnPosL4.Name = "btnPosL4";
-            this.btnPosL4.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL4.Size = new System.Drawing.Size(74, 50);
             this.btnPosL4.Text = "4";
             this.btnPosL4.Click += new System.EventHandler(this.btnPosL4_Click);
             // 
             // btnPosL5
             // 
-            this.btnPosL5.Location = new System.Drawing.Point(103, 108);
+            this.btnPosL5.Location = new System.Drawing.Point(86, 90);
             this.btnPosL5.Name = "btnPosL5";
-            this.btnPosL5.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL5.Size = new System.Drawing.Size(74, 50);
             this.btnPosL5.Text = "5";
             this.btnPosL5.Click += new System.EventHandler(this.btnPosL5_Click);
             // 
             // btnPosL6
             // 
-            this.btnPosL6.Location = new System.Drawing.Point(196, 108);
+            this.btnPosL6.Location = new System.Drawing.Point(164, 90);
             this.btnPosL6.Name = "btnPosL6";
-            this.btnPosL6.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL6.Size = new System.Drawing.Size(74, 50);
             this.btnPosL6.Text = "6";
             this.btnPosL6.Click += new System.EventHandler(this.btnPosL6_Click);
             // 
             // btnPosL1
             // 
-            this.btnPosL1.Location = new System.Drawing.Point(10, 172);
+            this.btnPosL1.Location = new System.Drawing.Point(8, 144);
             this.btnPosL1.Name = "btnPosL1";
-            this.btnPosL1.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL1.Size = new System.Drawing.Size(74, 50);
             this.btnPosL1.Text = "1";
             this.btnPosL1.Click += new System.EventHandler(this.btnPosL1_Click);
             // 
             // btnPosL2
             // 
-            this.btnPosL2.Location = new System.Drawing.Point(103, 172);
+            this.btnPosL2.Location = new System.Drawing.Point(86, 144);
             this.btnPosL2.Name = "btnPosL2";
-            this.btnPosL2.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL2.Size = new System.Drawing.Size(74, 50);
             this.btnPosL2.Text = "2";
             this.btnPosL2.Click += new System.EventHandler(this.btnPosL2_Click);
             // 
             // btnPosL3
             // 
-            this.btnPosL3.Location = new System.Drawing.Point(196, 172);
+            this.btnPosL3.Location = new System.Drawing.Point(164, 144);
             this.btnPosL3.Name = "btnPosL3";
-            this.btnPosL3.Size = new System.Drawing.Size(89, 60);
+            this.btnPosL3.Size = new System.Drawing.Size(74, 50);
             this.btnPosL3.Text = "3";
             this.btnPosL3.Click += new System.EventHandler(this.btnPosL3_Click);
             // 
             // btnPosL0
             // 
-            this.btnPosL0.Location = new System.Drawing.Point(10, 236);
+            this.btnPosL0.Location = new System.Drawing.Point(8, 197);
             this.btnPosL0.Name = "btnPosL0";
-            this.btnPosL0.Size = new System.Drawing.Size(182, 60);
+            this.btnPosL0.Size = new System.Drawing.Size(152, 50);
             this.btnPosL0.Text = "0";
             this.btnPosL0.Click += new System.EventHandler(this.btnPosL0_Click);
             // 
             // btnPosLdot
             // 
-            this.btnPosLdot.Location = new System.Drawing.Point(196, 236);
+            this.btnPosLdot.Location = new System.Drawing.Point(164, 197);
             this.btnPosLdot.Name = "btnPosLdot";
-            this.btnPosLdot.Size = new System.Drawing.Size(89, 60);
+            this.btnPosLdot.Size = new System.Drawing.Size(74, 50);
             this.btnPosLdot.Text = ".";
             this.btnPosLdot.Click += new System.EventHandler(this.btnPosLdot_Click);
             // 
             // btnPosLback
             // 
-            this.btnPosLback.Location = new System.Drawing.Point(289, 44);
+            this.btnPosLback.Location = new System.Drawing.Point(241, 37);
             this.btnPosLback.Name = "btnPosLback";
-            this.btnPosLback.Size = new System.Drawing.Size(89, 60);
+            this.btnPosLback.Size = new System.Drawing.Size(74, 50);
             this.btnPosLback.Text = "Back";
             this.btnPosLback.Click += new System.EventHandler(this.btnPosLback_Click);
             // 
             // btnPosLEnter
             // 
-            this.btnPosLEnter.Location = new System.Drawing.Point(289, 108);
+            this.btnPosLEnter.Location = new System.Drawing.Point(241, 90);
             this.btnPosLEnter.Name = "btnPosLEnter";
-            this.btnPosLEnter.Size = new System.Drawing.Size(89, 188);
+            this.btnPosLEnter.Size = new System.Drawing.Size(74, 157);
             this.btnPosLEnter.Text = "Enter";
             this.btnPosLEnter.Click += new System.EventHandler(this.btnPosLEnter_Click);
             // 
@@ -1344,9 +1344,9 @@ namespace Restaurant
             // 
             this.flpPosCategory.AutoScroll = true;
             this.flpPosCategory.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.flpPosCategory.Location = new System.Drawing.Point(6, 188);
+            this.flpPosCategory.Location = new System.Drawing.Point(5, 157);
             this.flpPosCategory.Name = "flpPosCategory";
-            this.flpPosCategory.Size = new System.Drawing.Size(390, 330);
+            this.flpPosCategory.Size = new System.Drawing.Size(326, 276);
             // 
             // gbItemEntry
             // 
@@ -1360,87 +1360,87 @@ namespace Restaurant
             this.gbItemEntry.Controls.Add(this.label14);
             this.gbItemEntry.Controls.Add(this.txtAmountPos);
             this.gbItemEntry.Controls.Add(this.btnAddPos);
-            this.gbItemEntry.Location = new System.Drawing.Point(6, 522);
+            this.gbItemEntry.Location = new System.Drawing.Point(5, 436);
             this.gbItemEntry.Name = "gbItemEntry";
-            this.gbItemEntry.Size = new System.Drawing.Size(390, 160);
+            this.gbItemEntry.Size = new System.Drawing.Size(326, 134);
             this.gbItemEntry.Text = "Item";
             // 
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(8, 20);
+            this.label18.Location = new System.Drawing.Point(7, 17);
             this.label18.Name = "label18";
             this.label18.Text = "Item Code :";
             // 
             // lblItemPos
             // 
-            this.lblItemPos.Location = new System.Drawing.Point(100, 20);
+            this.lblItemPos.Location = new System.Drawing.Point(84, 17);
             this.lblItemPos.Name = "lblItemPos";
-            this.lblItemPos.Size = new System.Drawing.Size(200, 18);
+            this.lblItemPos.Size = new System.Drawing.Size(167, 15);
             // 
             // cmbPOSItem
             // 
-            this.cmbPOSItem.Location = new System.Drawing.Point(8, 44);
+            this.cmbPOSItem.Location = new System.Drawing.Point(7, 37);
             this.cmbPOSItem.Name = "cmbPOSItem";
-            this.cmbPOSItem.Size = new System.Drawing.Size(374, 21);
+            this.cmbPOSItem.Size = new System.Drawing.Size(312, 18);
             this.cmbPOSItem.SelectedIndexChanged += new System.EventHandler(this.cmbPOSItem_SelectedIndexChanged);
             // 
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(8, 79);
+            this.label17.Location = new System.Drawing.Point(7, 66);
             this.label17.Name = "label17";
             this.label17.Text = "Qty";
             // 
             // txtQtyPos
             // 
-            this.txtQtyPos.Location = new System.Drawing.Point(60, 76);
+            this.txtQtyPos.Location = new System.Drawing.Point(50, 63);
             this.txtQtyPos.Name = "txtQtyPos";
-            this.txtQtyPos.Size = new System.Drawing.Size(80, 20);
+            this.txtQtyPos.Size = new System.Drawing.Size(67, 17);
             this.txtQtyPos.TextChanged += new System.EventHandler(this.txtQtyPos_TextChanged);
             this.txtQtyPos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQtyPos_KeyDown);
             // 
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(150, 79);
+            this.label15.Location = new System.Drawing.Point(125, 66);
             this.label15.Name = "label15";
             this.label15.Text = "Rate";
             // 
             // txtRatePos
             // 
-            this.txtRatePos.Location = new System.Drawing.Point(200, 76);
+            this.txtRatePos.Location = new System.Drawing.Point(167, 63);
             this.txtRatePos.Name = "txtRatePos";
-            this.txtRatePos.Size = new System.Drawing.Size(80, 20);
+            this.txtRatePos.Size = new System.Drawing.Size(67, 17);
             this.txtRatePos.TextChanged += new System.EventHandler(this.txtRatePos_TextChanged);
             this.txtRatePos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRatePos_KeyDown);
             // 
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(8, 111);
+            this.label14.Location = new System.Drawing.Point(7, 93);
             this.label14.Name = "label14";
             this.label14.Text = "Amount";
             // 
             // txtAmountPos
             // 
-            this.txtAmountPos.Location = new System.Drawing.Point(60, 108);
+            this.txtAmountPos.Location = new System.Drawing.Point(50, 90);
             this.txtAmountPos.Name = "txtAmountPos";
-            this.txtAmountPos.Size = new System.Drawing.Size(80, 20);
+            this.txtAmountPos.Size = new System.Drawing.Size(67, 17);
             // 
             // btnAddPos
             // 
-            this.btnAddPos.Location = new System.Drawing.Point(290, 100);
+            this.btnAddPos.Location = new System.Drawing.Point(242, 84);
             this.btnAddPos.Name = "btnAddPos";
-            this.btnAddPos.Size = new System.Drawing.Size(92, 50);
+            this.btnAddPos.Size = new System.Drawing.Size(77, 42);
             this.btnAddPos.Text = "Add";
             this.btnAddPos.Click += new System.EventHandler(this.btnAddPos_Click);
             // 
             // btnKOTList
             // 
-            this.btnKOTList.Location = new System.Drawing.Point(6, 686);
+            this.btnKOTList.Location = new System.Drawing.Point(5, 573);
             this.btnKOTList.Name = "btnKOTList";
-            this.btnKOTList.Size = new System.Drawing.Size(390, 34);
+            this.btnKOTList.Size = new System.Drawing.Size(326, 28);
             this.btnKOTList.Text = "KOT List";
             this.btnKOTList.Click += new System.EventHandler(this.btnKOTList_Click);
             // 
@@ -1454,77 +1454,77 @@ namespace Restaurant
             this.grpKOTLIst.Controls.Add(this.clbKOT);
             this.grpKOTLIst.Controls.Add(this.chkSelectAll);
             this.grpKOTLIst.Controls.Add(this.btnKOtListClose);
-            this.grpKOTLIst.Location = new System.Drawing.Point(6, 722);
+            this.grpKOTLIst.Location = new System.Drawing.Point(5, 603);
             this.grpKOTLIst.Name = "grpKOTLIst";
-            this.grpKOTLIst.Size = new System.Drawing.Size(390, 144);
+            this.grpKOTLIst.Size = new System.Drawing.Size(326, 120);
             this.grpKOTLIst.Text = "KOT List";
             this.grpKOTLIst.Visible = false;
             // 
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(8, 20);
+            this.label24.Location = new System.Drawing.Point(7, 17);
             this.label24.Name = "label24";
             this.label24.Text = "Waiter";
             // 
             // cmbWaiter
             // 
-            this.cmbWaiter.Location = new System.Drawing.Point(60, 17);
+            this.cmbWaiter.Location = new System.Drawing.Point(50, 14);
             this.cmbWaiter.Name = "cmbWaiter";
-            this.cmbWaiter.Size = new System.Drawing.Size(130, 21);
+            this.cmbWaiter.Size = new System.Drawing.Size(109, 18);
             this.cmbWaiter.SelectedIndexChanged += new System.EventHandler(this.cmbWaiter_SelectedIndexChanged);
             // 
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(200, 20);
+            this.label13.Location = new System.Drawing.Point(167, 17);
             this.label13.Name = "label13";
             this.label13.Text = "Table";
             // 
             // cmbTable
             // 
-            this.cmbTable.Location = new System.Drawing.Point(246, 17);
+            this.cmbTable.Location = new System.Drawing.Point(205, 14);
             this.cmbTable.Name = "cmbTable";
-            this.cmbTable.Size = new System.Drawing.Size(136, 21);
+            this.cmbTable.Size = new System.Drawing.Size(114, 18);
             this.cmbTable.SelectedIndexChanged += new System.EventHandler(this.cmbTable_SelectedIndexChanged);
             // 
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(8, 46);
+            this.label26.Location = new System.Drawing.Point(7, 38);
             this.label26.Name = "label26";
             this.label26.Text = "KOT";
             // 
             // clbKOT
             // 
             this.clbKOT.CheckOnClick = true;
-            this.clbKOT.Location = new System.Drawing.Point(60, 44);
+            this.clbKOT.Location = new System.Drawing.Point(50, 37);
             this.clbKOT.Name = "clbKOT";
-            this.clbKOT.Size = new System.Drawing.Size(220, 94);
+            this.clbKOT.Size = new System.Drawing.Size(184, 78);
             this.clbKOT.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbKOT_ItemCheck);
             // 
             // chkSelectAll
             // 
-            this.chkSelectAll.Location = new System.Drawing.Point(290, 46);
+            this.chkSelectAll.Location = new System.Drawing.Point(242, 38);
             this.chkSelectAll.Name = "chkSelectAll";
-            this.chkSelectAll.Size = new System.Drawing.Size(92, 20);
+            this.chkSelectAll.Size = new System.Drawing.Size(77, 17);
             this.chkSelectAll.Text = "Select All";
             this.chkSelectAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
             // 
             // btnKOtListClose
             // 
-            this.btnKOtListClose.Location = new System.Drawing.Point(290, 96);
+            this.btnKOtListClose.Location = new System.Drawing.Point(242, 80);
             this.btnKOtListClose.Name = "btnKOtListClose";
-            this.btnKOtListClose.Size = new System.Drawing.Size(92, 40);
+            this.btnKOtListClose.Size = new System.Drawing.Size(77, 33);
             this.btnKOtListClose.Text = "Close";
             this.btnKOtListClose.Click += new System.EventHandler(this.btnKOtListClose_Click);
             // 
             // gbItem
             // 
             this.gbItem.Controls.Add(this.flpPos);
-            this.gbItem.Location = new System.Drawing.Point(400, 14);
+            this.gbItem.Location = new System.Drawing.Point(334, 12);
             this.gbItem.Name = "gbItem";
-            this.gbItem.Size = new System.Drawing.Size(296, 852);
+            this.gbItem.Size = new System.Drawing.Size(247, 711);
             this.gbItem.Text = "Items";
             // 
             // flpPos
@@ -1545,9 +1545,9 @@ namespace Restaurant
             this.groupBox11.Controls.Add(this.groupBox14);
             this.groupBox11.Controls.Add(this.gbKeyboard);
             this.groupBox11.Controls.Add(this.groupBox13);
-            this.groupBox11.Location = new System.Drawing.Point(700, 14);
+            this.groupBox11.Location = new System.Drawing.Point(584, 12);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(552, 852);
+            this.groupBox11.Size = new System.Drawing.Size(461, 711);
             // 
             // gpxPosCalculator
             // 
@@ -1566,126 +1566,126 @@ namespace Restaurant
             this.gpxPosCalculator.Controls.Add(this.btnCalcBack);
             this.gpxPosCalculator.Controls.Add(this.btnCalcClose);
             this.gpxPosCalculator.Controls.Add(this.btnCalcEnter);
-            this.gpxPosCalculator.Location = new System.Drawing.Point(140, 40);
+            this.gpxPosCalculator.Location = new System.Drawing.Point(117, 33);
             this.gpxPosCalculator.Name = "gpxPosCalculator";
-            this.gpxPosCalculator.Size = new System.Drawing.Size(272, 218);
+            this.gpxPosCalculator.Size = new System.Drawing.Size(227, 182);
             this.gpxPosCalculator.Visible = false;
             // 
             // txtCalc
             // 
-            this.txtCalc.Location = new System.Drawing.Point(10, 18);
+            this.txtCalc.Location = new System.Drawing.Point(8, 15);
             this.txtCalc.Name = "txtCalc";
-            this.txtCalc.Size = new System.Drawing.Size(252, 20);
+            this.txtCalc.Size = new System.Drawing.Size(210, 17);
             // 
             // btnCalc7
             // 
-            this.btnCalc7.Location = new System.Drawing.Point(10, 44);
+            this.btnCalc7.Location = new System.Drawing.Point(8, 37);
             this.btnCalc7.Name = "btnCalc7";
-            this.btnCalc7.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc7.Size = new System.Drawing.Size(50, 33);
             this.btnCalc7.Text = "7";
             this.btnCalc7.Click += new System.EventHandler(this.btnCalc7_Click);
             // 
             // btnCalc8
             // 
-            this.btnCalc8.Location = new System.Drawing.Point(74, 44);
+            this.btnCalc8.Location = new System.Drawing.Point(62, 37);
             this.btnCalc8.Name = "btnCalc8";
-            this.btnCalc8.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc8.Size = new System.Drawing.Size(50, 33);
             this.btnCalc8.Text = "8";
             this.btnCalc8.Click += new System.EventHandler(this.btnCalc8_Click);
             // 
             // btnCalc9
             // 
-            this.btnCalc9.Location = new System.Drawing.Point(138, 44);
+            this.btnCalc9.Location = new System.Drawing.Point(115, 37);
             this.btnCalc9.Name = "btnCalc9";
-            this.btnCalc9.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc9.Size = new System.Drawing.Size(50, 33);
             this.btnCalc9.Text = "9";
             this.btnCalc9.Click += new System.EventHandler(this.btnCalc9_Click);
             // 
             // btnCalc4
             // 
-            this.btnCalc4.Location = new System.Drawing.Point(10, 88);
+            this.btnCalc4.Location = new System.Drawing.Point(8, 73);
             this.btnCalc4.Name = "btnCalc4";
-            this.btnCalc4.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc4.Size = new System.Drawing.Size(50, 33);
             this.btnCalc4.Text = "4";
             this.btnCalc4.Click += new System.EventHandler(this.btnCalc4_Click);
             // 
             // btnCalc5
             // 
-            this.btnCalc5.Location = new System.Drawing.Point(74, 88);
+            this.btnCalc5.Location = new System.Drawing.Point(62, 73);
             this.btnCalc5.Name = "btnCalc5";
-            this.btnCalc5.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc5.Size = new System.Drawing.Size(50, 33);
             this.btnCalc5.Text = "5";
             this.btnCalc5.Click += new System.EventHandler(this.btnCalc5_Click);
             // 
             // btnCalc6
             // 
-            this.btnCalc6.Location = new System.Drawing.Point(138, 88);
+            this.btnCalc6.Location = new System.Drawing.Point(115, 73);
             this.btnCalc6.Name = "btnCalc6";
-            this.btnCalc6.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc6.Size = new System.Drawing.Size(50, 33);
             this.btnCalc6.Text = "6";
             this.btnCalc6.Click += new System.EventHandler(this.btnCalc6_Click);
             // 
             // btnCalc1
             // 
-            this.btnCalc1.Location = new System.Drawing.Point(10, 132);
+            this.btnCalc1.Location = new System.Drawing.Point(8, 110);
             this.btnCalc1.Name = "btnCalc1";
-            this.btnCalc1.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc1.Size = new System.Drawing.Size(50, 33);
             this.btnCalc1.Text = "1";
             this.btnCalc1.Click += new System.EventHandler(this.btnCalc1_Click);
             // 
             // btnCalc2
             // 
-            this.btnCalc2.Location = new System.Drawing.Point(74, 132);
+            this.btnCalc2.Location = new System.Drawing.Point(62, 110);
             this.btnCalc2.Name = "btnCalc2";
-            this.btnCalc2.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc2.Size = new System.Drawing.Size(50, 33);
             this.btnCalc2.Text = "2";
             this.btnCalc2.Click += new System.EventHandler(this.btnCalc2_Click);
             // 
             // btnCalc3
             // 
-            this.btnCalc3.Location = new System.Drawing.Point(138, 132);
+            this.btnCalc3.Location = new System.Drawing.Point(115, 110);
             this.btnCalc3.Name = "btnCalc3";
-            this.btnCalc3.Size = new System.Drawing.Size(60, 40);
+            this.btnCalc3.Size = new System.Drawing.Size(50, 33);
             this.btnCalc3.Text = "3";
             this.btnCalc3.Click += new System.EventHandler(this.btnCalc3_Click);
             // 
             // btnCalc0
             // 
-            this.btnCalc0.Location = new System.Drawing.Point(10, 176);
+            this.btnCalc0.Location = new System.Drawing.Point(8, 147);
             this.btnCalc0.Name = "btnCalc0";
-            this.btnCalc0.Size = new System.Drawing.Size(124, 40);
+            this.btnCalc0.Size = new System.Drawing.Size(104, 33);
             this.btnCalc0.Text = "0";
             this.btnCalc0.Click += new System.EventHandler(this.btnCalc0_Click);
             // 
             // btnCalcdot
             // 
-            this.btnCalcdot.Location = new System.Drawing.Point(138, 176);
+            this.btnCalcdot.Location = new System.Drawing.Point(115, 147);
             this.btnCalcdot.Name = "btnCalcdot";
-            this.btnCalcdot.Size = new System.Drawing.Size(60, 40);
+            this.btnCalcdot.Size = new System.Drawing.Size(50, 33);
             this.btnCalcdot.Text = ".";
             this.btnCalcdot.Click += new System.EventHandler(this.btnCalcdot_Click);
             // 
             // btnCalcBack
             // 
-            this.btnCalcBack.Location = new System.Drawing.Point(202, 44);
+            this.btnCalcBack.Location = new System.Drawing.Point(169, 37);
             this.btnCalcBack.Name = "btnCalcBack";
-            this.btnCalcBack.Size = new System.Drawing.Size(60, 40);
+            this.btnCalcBack.Size = new System.Drawing.Size(50, 33);
             this.btnCalcBack.Text = "Back";
             this.btnCalcBack.Click += new System.EventHandler(this.btnCalcBack_Click);
             // 
             // btnCalcClose
             // 
-            this.btnCalcClose.Location = new System.Drawing.Point(202, 88);
+            this.btnCalcClose.Location = new System.Drawing.Point(169, 73);
             this.btnCalcClose.Name = "btnCalcClose";
-            this.btnCalcClose.Size = new System.Drawing.Size(60, 40);
+            this.btnCalcClose.Size = new System.Drawing.Size(50, 33);
             this.btnCalcClose.Text = "Close";
             this.btnCalcClose.Click += new System.EventHandler(this.btnCalcClose_Click);
             // 
             // btnCalcEnter
             // 
-            this.btnCalcEnter.Location = new System.Drawing.Point(202, 132);
+            this.btnCalcEnter.Location = new System.Drawing.Point(169, 110);
             this.btnCalcEnter.Name = "btnCalcEnter";
-            this.btnCalcEnter.Size = new System.Drawing.Size(60, 84);
+            this.btnCalcEnter.Size = new System.Drawing.Size(50, 70);
             this.btnCalcEnter.Text = "Enter";
             this.btnCalcEnter.Click += new System.EventHandler(this.btnCalcEnter_Click);
             // 
@@ -1709,52 +1709,52 @@ namespace Restaurant
             this.CategoryIdPos});
             this.dgvPos.AllowUserToAddRows = false;
             this.dgvPos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvPos.Location = new System.Drawing.Point(6, 18);
+            this.dgvPos.Location = new System.Drawing.Point(5, 15);
             this.dgvPos.MultiSelect = false;
             this.dgvPos.Name = "dgvPos";
             this.dgvPos.ReadOnly = true;
             this.dgvPos.RowHeadersVisible = false;
             this.dgvPos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvPos.Size = new System.Drawing.Size(540, 300);
+            this.dgvPos.Size = new System.Drawing.Size(451, 250);
             this.dgvPos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPos_CellClick);
             // 
             // btnUpPos
             // 
-            this.btnUpPos.Location = new System.Drawing.Point(6, 322);
+            this.btnUpPos.Location = new System.Drawing.Point(5, 269);
             this.btnUpPos.Name = "btnUpPos";
-            this.btnUpPos.Size = new System.Drawing.Size(100, 40);
+            this.btnUpPos.Size = new System.Drawing.Size(84, 33);
             this.btnUpPos.Text = "Up";
             this.btnUpPos.Click += new System.EventHandler(this.btnUpPos_Click);
             // 
             // btnDownPos
             // 
-            this.btnDownPos.Location = new System.Drawing.Point(112, 322);
+            this.btnDownPos.Location = new System.Drawing.Point(94, 269);
             this.btnDownPos.Name = "btnDownPos";
-            this.btnDownPos.Size = new System.Drawing.Size(100, 40);
+            this.btnDownPos.Size = new System.Drawing.Size(84, 33);
             this.btnDownPos.Text = "Down";
             this.btnDownPos.Click += new System.EventHandler(this.btnDownPos_Click);
             // 
             // btnQtyPlusPos
             // 
-            this.btnQtyPlusPos.Location = new System.Drawing.Point(218, 322);
+            this.btnQtyPlusPos.Location = new System.Drawing.Point(182, 269);
             this.btnQtyPlusPos.Name = "btnQtyPlusPos";
-            this.btnQtyPlusPos.Size = new System.Drawing.Size(100, 40);
+            this.btnQtyPlusPos.Size = new System.Drawing.Size(84, 33);
             this.btnQtyPlusPos.Text = "+";
             this.btnQtyPlusPos.Click += new System.EventHandler(this.btnQtyPlusPos_Click);
             // 
             // btnQtyMinusPOS
             // 
-            this.btnQtyMinusPOS.Location = new System.Drawing.Point(324, 322);
+            this.btnQtyMinusPOS.Location = new System.Drawing.Point(271, 269);
             this.btnQtyMinusPOS.Name = "btnQtyMinusPOS";
-            this.btnQtyMinusPOS.Size = new System.Drawing.Size(100, 40);
+            this.btnQtyMinusPOS.Size = new System.Drawing.Size(84, 33);
             this.btnQtyMinusPOS.Text = "-";
             this.btnQtyMinusPOS.Click += new System.EventHandler(this.btnQtyMinusPOS_Click);
             // 
             // btnRemovePos
             // 
-            this.btnRemovePos.Location = new System.Drawing.Point(430, 322);
+            this.btnRemovePos.Location = new System.Drawing.Point(359, 269);
             this.btnRemovePos.Name = "btnRemovePos";
-            this.btnRemovePos.Size = new System.Drawing.Size(116, 40);
+            this.btnRemovePos.Size = new System.Drawing.Size(97, 33);
             this.btnRemovePos.Text = "Remove";
             this.btnRemovePos.Click += new System.EventHandler(this.btnRemovePos_Click);
             // 
@@ -1775,52 +1775,52 @@ namespace Restaurant
             this.groupBox14.Controls.Add(this.lblTotalPos);
             this.groupBox14.Controls.Add(this.label20);
             this.groupBox14.Controls.Add(this.btnSavePos);
-            this.groupBox14.Location = new System.Drawing.Point(6, 366);
+            this.groupBox14.Location = new System.Drawing.Point(5, 306);
             this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Size = new System.Drawing.Size(540, 150);
+            this.groupBox14.Size = new System.Drawing.Size(451, 125);
             // 
             // lblPer
             // 
             this.lblPer.AutoSize = true;
-            this.lblPer.Location = new System.Drawing.Point(10, 23);
+            this.lblPer.Location = new System.Drawing.Point(8, 19);
             this.lblPer.Name = "lblPer";
             this.lblPer.Text = "Disc %";
             // 
             // txtDisPer
             // 
-            this.txtDisPer.Location = new System.Drawing.Point(90, 20);
+            this.txtDisPer.Location = new System.Drawing.Point(75, 17);
             this.txtDisPer.Name = "txtDisPer";
-            this.txtDisPer.Size = new System.Drawing.Size(80, 20);
+            this.txtDisPer.Size = new System.Drawing.Size(67, 17);
             this.txtDisPer.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtDisPer_MouseClick);
             this.txtDisPer.TextChanged += new System.EventHandler(this.txtDisPer_TextChanged);
             // 
             // lblDis
             // 
             this.lblDis.AutoSize = true;
-            this.lblDis.Location = new System.Drawing.Point(10, 51);
+            this.lblDis.Location = new System.Drawing.Point(8, 43);
             this.lblDis.Name = "lblDis";
             this.lblDis.Text = "Discount";
             // 
             // txtDiscount
             // 
-            this.txtDiscount.Location = new System.Drawing.Point(90, 48);
+            this.txtDiscount.Location = new System.Drawing.Point(75, 40);
             this.txtDiscount.Name = "txtDiscount";
-            this.txtDiscount.Size = new System.Drawing.Size(80, 20);
+            this.txtDiscount.Size = new System.Drawing.Size(67, 17);
             this.txtDiscount.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtDiscount_MouseClick);
             this.txtDiscount.TextChanged += new System.EventHandler(this.txtDiscount_TextChanged);
             // 
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(10, 79);
+            this.label23.Location = new System.Drawing.Point(8, 66);
             this.label23.Name = "label23";
             this.label23.Text = "Other Exp";
             // 
             // txtOtherExpense
             // 
-            this.txtOtherExpense.Location = new System.Drawing.Point(90, 76);
+            this.txtOtherExpense.Location = new System.Drawing.Point(75, 63);
             this.txtOtherExpense.Name = "txtOtherExpense";
-            this.txtOtherExpense.Size = new System.Drawing.Size(80, 20);
+            this.txtOtherExpense.Size = new System.Drawing.Size(67, 17);
             this.txtOtherExpense.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtOtherExpense_MouseClick);
             this.txtOtherExpense.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtOtherExpense_KeyDown);
             this.txtOtherExpense.TextChanged += new System.EventHandler(this.txtOtherExpense_TextChanged);
@@ -1828,64 +1828,64 @@ namespace Restaurant
             // lblTaxAmtD
             // 
             this.lblTaxAmtD.AutoSize = true;
-            this.lblTaxAmtD.Location = new System.Drawing.Point(10, 107);
+            this.lblTaxAmtD.Location = new System.Drawing.Point(8, 89);
             this.lblTaxAmtD.Name = "lblTaxAmtD";
             this.lblTaxAmtD.Text = "Tax";
             // 
             // lblTaxAmt
             // 
-            this.lblTaxAmt.Location = new System.Drawing.Point(90, 107);
+            this.lblTaxAmt.Location = new System.Drawing.Point(75, 89);
             this.lblTaxAmt.Name = "lblTaxAmt";
-            this.lblTaxAmt.Size = new System.Drawing.Size(80, 18);
+            this.lblTaxAmt.Size = new System.Drawing.Size(67, 15);
             this.lblTaxAmt.Text = "0.00";
             // 
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(190, 23);
+            this.label22.Location = new System.Drawing.Point(159, 19);
             this.label22.Name = "label22";
             this.label22.Text = "Counter";
             // 
             // cmbPOSCounter
             // 
-            this.cmbPOSCounter.Location = new System.Drawing.Point(250, 20);
+            this.cmbPOSCounter.Location = new System.Drawing.Point(209, 17);
             this.cmbPOSCounter.Name = "cmbPOSCounter";
-            this.cmbPOSCounter.Size = new System.Drawing.Size(150, 21);
+            this.cmbPOSCounter.Size = new System.Drawing.Size(125, 18);
             // 
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(190, 62);
+            this.label25.Location = new System.Drawing.Point(159, 52);
             this.label25.Name = "label25";
             this.label25.Text = "Total";
             // 
             // lblRs
             // 
             this.lblRs.AutoSize = true;
-            this.lblRs.Location = new System.Drawing.Point(250, 62);
+            this.lblRs.Location = new System.Drawing.Point(209, 52);
             this.lblRs.Name = "lblRs";
             this.lblRs.Text = "Rs.";
             // 
             // lblTotalPos
             // 
             this.lblTotalPos.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Bold);
-            this.lblTotalPos.Location = new System.Drawing.Point(280, 56);
+            this.lblTotalPos.Location = new System.Drawing.Point(234, 47);
             this.lblTotalPos.Name = "lblTotalPos";
-            this.lblTotalPos.Size = new System.Drawing.Size(120, 26);
+            this.lblTotalPos.Size = new System.Drawing.Size(100, 22);
             this.lblTotalPos.Text = "0.00";
             // 
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(190, 107);
+            this.label20.Location = new System.Drawing.Point(159, 89);
             this.label20.Name = "label20";
             this.label20.Text = "F5 : Save";
             // 
             // btnSavePos
             // 
-            this.btnSavePos.Location = new System.Drawing.Point(410, 18);
+            this.btnSavePos.Location = new System.Drawing.Point(342, 15);
             this.btnSavePos.Name = "btnSavePos";
-            this.btnSavePos.Size = new System.Drawing.Size(120, 120);
+            this.btnSavePos.Size = new System.Drawing.Size(100, 100);
             this.btnSavePos.Text = "Save";
             this.btnSavePos.Click += new System.EventHandler(this.btnSavePos_Click);
             // 
@@ -1931,288 +1931,288 @@ namespace Restaurant
             this.gbKeyboard.Controls.Add(this.btnM);
             this.gbKeyboard.Controls.Add(this.btnSpace);
             this.gbKeyboard.Controls.Add(this.button18);
-            this.gbKeyboard.Location = new System.Drawing.Point(6, 520);
+            this.gbKeyboard.Location = new System.Drawing.Point(5, 434);
             this.gbKeyboard.Name = "gbKeyboard";
-            this.gbKeyboard.Size = new System.Drawing.Size(540, 190);
+            this.gbKeyboard.Size = new System.Drawing.Size(451, 159);
             // 
             // btnK1
             // 
-            this.btnK1.Location = new System.Drawing.Point(6, 16);
+            this.btnK1.Location = new System.Drawing.Point(5, 13);
             this.btnK1.Name = "btnK1";
-            this.btnK1.Size = new System.Drawing.Size(52, 40);
+            this.btnK1.Size = new System.Drawing.Size(43, 33);
             this.btnK1.Text = "1";
             // 
             // btnK2
             // 
-            this.btnK2.Location = new System.Drawing.Point(59, 16);
+            this.btnK2.Location = new System.Drawing.Point(49, 13);
             this.btnK2.Name = "btnK2";
-            this.btnK2.Size = new System.Drawing.Size(52, 40);
+            this.btnK2.Size = new System.Drawing.Size(43, 33);
             this.btnK2.Text = "2";
             // 
             // btnK3
             // 
-            this.btnK3.Location = new System.Drawing.Point(112, 16);
+            this.btnK3.Location = new System.Drawing.Point(94, 13);
             this.btnK3.Name = "btnK3";
-            this.btnK3.Size = new System.Drawing.Size(52, 40);
+            this.btnK3.Size = new System.Drawing.Size(43, 33);
             this.btnK3.Text = "3";
             // 
             // btnK4
             // 
-            this.btnK4.Location = new System.Drawing.Point(165, 16);
+            this.btnK4.Location = new System.Drawing.Point(138, 13);
             this.btnK4.Name = "btnK4";
-            this.btnK4.Size = new System.Drawing.Size(52, 40);
+            this.btnK4.Size = new System.Drawing.Size(43, 33);
             this.btnK4.Text = "4";
             // 
             // btnK5
             // 
-            this.btnK5.Location = new System.Drawing.Point(218, 16);
+            this.btnK5.Location = new System.Drawing.Point(182, 13);
             this.btnK5.Name = "btnK5";
-            this.btnK5.Size = new System.Drawing.Size(52, 40);
+            this.btnK5.Size = new System.Drawing.Size(43, 33);
             this.btnK5.Text = "5";
             // 
             // btnK6
             // 
-            this.btnK6.Location = new System.Drawing.Point(271, 16);
+            this.btnK6.Location = new System.Drawing.Point(226, 13);
             this.btnK6.Name = "btnK6";
-            this.btnK6.Size = new System.Drawing.Size(52, 40);
+            this.btnK6.Size = new System.Drawing.Size(43, 33);
             this.btnK6.Text = "6";
             // 
             // btnK7
             // 
-            this.btnK7.Location = new System.Drawing.Point(324, 16);
+            this.btnK7.Location = new System.Drawing.Point(271, 13);
             this.btnK7.Name = "btnK7";
-            this.btnK7.Size = new System.Drawing.Size(52, 40);
+            this.btnK7.Size = new System.Drawing.Size(43, 33);
             this.btnK7.Text = "7";
             // 
             // btnK8
             // 
-            this.btnK8.Location = new System.Drawing.Point(377, 16);
+            this.btnK8.Location = new System.Drawing.Point(315, 13);
             this.btnK8.Name = "btnK8";
-            this.btnK8.Size = new System.Drawing.Size(52, 40);
+            this.btnK8.Size = new System.Drawing.Size(43, 33);
             this.btnK8.Text = "8";
             // 
             // btnK9
             // 
-            this.btnK9.Location = new System.Drawing.Point(430, 16);
+            this.btnK9.Location = new System.Drawing.Point(359, 13);
             this.btnK9.Name = "btnK9";
-            this.btnK9.Size = new System.Drawing.Size(52, 40);
+            this.btnK9.Size = new System.Drawing.Size(43, 33);
             this.btnK9.Text = "9";
             // 
             // btnK0
             // 
-            this.btnK0.Location = new System.Drawing.Point(483, 16);
+            this.btnK0.Location = new System.Drawing.Point(403, 13);
             this.btnK0.Name = "btnK0";
-            this.btnK0.Size = new System.Drawing.Size(52, 40);
+            this.btnK0.Size = new System.Drawing.Size(43, 33);
             this.btnK0.Text = "0";
             // 
             // btnQ
             // 
-            this.btnQ.Location = new System.Drawing.Point(6, 59);
+            this.btnQ.Location = new System.Drawing.Point(5, 49);
             this.btnQ.Name = "btnQ";
-            this.btnQ.Size = new System.Drawing.Size(52, 40);
+            this.btnQ.Size = new System.Drawing.Size(43, 33);
             this.btnQ.Text = "Q";
             // 
             // btnW
             // 
-            this.btnW.Location = new System.Drawing.Point(59, 59);
+            this.btnW.Location = new System.Drawing.Point(49, 49);
             this.btnW.Name = "btnW";
-            this.btnW.Size = new System.Drawing.Size(52, 40);
+            this.btnW.Size = new System.Drawing.Size(43, 33);
             this.btnW.Text = "W";
             // 
             // btnE
             // 
-            this.btnE.Location = new System.Drawing.Point(112, 59);
+            this.btnE.Location = new System.Drawing.Point(94, 49);
             this.btnE.Name = "btnE";
-            this.btnE.Size = new System.Drawing.Size(52, 40);
+            this.btnE.Size = new System.Drawing.Size(43, 33);
             this.btnE.Text = "E";
             // 
             // btnR
             // 
-            this.btnR.Location = new System.Drawing.Point(165, 59);
+            this.btnR.Location = new System.Drawing.Point(138, 49);
             this.btnR.Name = "btnR";
-            this.btnR.Size = new System.Drawing.Size(52, 40);
+            this.btnR.Size = new System.Drawing.Size(43, 33);
             this.btnR.Text = "R";
             // 
             // btnT
             // 
-            this.btnT.Location = new System.Drawing.Point(218, 59);
+            this.btnT.Location = new System.Drawing.Point(182, 49);
             this.btnT.Name = "btnT";
-            this.btnT.Size = new System.Drawing.Size(52, 40);
+            this.btnT.Size = new System.Drawing.Size(43, 33);
             this.btnT.Text = "T";
             // 
             // btnY
             // 
-            this.btnY.Location = new System.Drawing.Point(271, 59);
+            this.btnY.Location = new System.Drawing.Point(226, 49);
             this.btnY.Name = "btnY";
-            this.btnY.Size = new System.Drawing.Size(52, 40);
+            this.btnY.Size = new System.Drawing.Size(43, 33);
             this.btnY.Text = "Y";
             // 
             // btnU
             // 
-            this.btnU.Location = new System.Drawing.Point(324, 59);
+            this.btnU.Location = new System.Drawing.Point(271, 49);
             this.btnU.Name = "btnU";
-            this.btnU.Size = new System.Drawing.Size(52, 40);
+            this.btnU.Size = new System.Drawing.Size(43, 33);
             this.btnU.Text = "U";
             // 
             // btnI
             // 
-            this.btnI.Location = new System.Drawing.Point(377, 59);
+            this.btnI.Location = new System.Drawing.Point(315, 49);
             this.btnI.Name = "btnI";
-            this.btnI.Size = new System.Drawing.Size(52, 40);
+            this.btnI.Size = new System.Drawing.Size(43, 33);
             this.btnI.Text = "I";
             // 
             // btnO
             // 
-            this.btnO.Location = new System.Drawing.Point(430, 59);
+            this.btnO.Location = new System.Drawing.Point(359, 49);
             this.btnO.Name = "btnO";
-            this.btnO.Size = new System.Drawing.Size(52, 40);
+            this.btnO.Size = new System.Drawing.Size(43, 33);
             this.btnO.Text = "O";
             // 
             // btnP
             // 
-            this.btnP.Location = new System.Drawing.Point(483, 59);
+            this.btnP.Location = new System.Drawing.Point(403, 49);
             this.btnP.Name = "btnP";
-            this.btnP.Size = new System.Drawing.Size(52, 40);
+            this.btnP.Size = new System.Drawing.Size(43, 33);
             this.btnP.Text = "P";
             // 
             // btnA
             // 
-            this.btnA.Location = new System.Drawing.Point(6, 102);
+            this.btnA.Location = new System.Drawing.Point(5, 85);
             this.btnA.Name = "btnA";
-            this.btnA.Size = new System.Drawing.Size(52, 40);
+            this.btnA.Size = new System.Drawing.Size(43, 33);
             this.btnA.Text = "A";
             // 
             // btnS
             // 
-            this.btnS.Location = new System.Drawing.Point(59, 102);
+            this.btnS.Location = new System.Drawing.Point(49, 85);
             this.btnS.Name = "btnS";
-            this.btnS.Size = new System.Drawing.Size(52, 40);
+            this.btnS.Size = new System.Drawing.Size(43, 33);
             this.btnS.Text = "S";
             // 
             // btnD
             // 
-            this.btnD.Location = new System.Drawing.Point(112, 102);
+            this.btnD.Location = new System.Drawing.Point(94, 85);
             this.btnD.Name = "btnD";
-            this.btnD.Size = new System.Drawing.Size(52, 40);
+            this.btnD.Size = new System.Drawing.Size(43, 33);
             this.btnD.Text = "D";
             // 
             // btnF
             // 
-            this.btnF.Location = new System.Drawing.Point(165, 102);
+            this.btnF.Location = new System.Drawing.Point(138, 85);
             this.btnF.Name = "btnF";
-            this.btnF.Size = new System.Drawing.Size(52, 40);
+            this.btnF.Size = new System.Drawing.Size(43, 33);
             this.btnF.Text = "F";
             // 
             // btnG
             // 
-            this.btnG.Location = new System.Drawing.Point(218, 102);
+            this.btnG.Location = new System.Drawing.Point(182, 85);
             this.btnG.Name = "btnG";
-            this.btnG.Size = new System.Drawing.Size(52, 40);
+            this.btnG.Size = new System.Drawing.Size(43, 33);
             this.btnG.Text = "G";
             // 
             // btnH
             // 
-            this.btnH.Location = new System.Drawing.Point(271, 102);
+            this.btnH.Location = new System.Drawing.Point(226, 85);
             this.btnH.Name = "btnH";
-            this.btnH.Size = new System.Drawing.Size(52, 40);
+            this.btnH.Size = new System.Drawing.Size(43, 33);
             this.btnH.Text = "H";
             // 
             // btnJ
             // 
-            this.btnJ.Location = new System.Drawing.Point(324, 102);
+            this.btnJ.Location = new System.Drawing.Point(271, 85);
             this.btnJ.Name = "btnJ";
-            this.btnJ.Size = new System.Drawing.Size(52, 40);
+            this.btnJ.Size = new System.Drawing.Size(43, 33);
             this.btnJ.Text = "J";
             // 
             // btnK
             // 
-            this.btnK.Location = new System.Drawing.Point(377, 102);
+            this.btnK.Location = new System.Drawing.Point(315, 85);
             this.btnK.Name = "btnK";
-            this.btnK.Size = new System.Drawing.Size(52, 40);
+            this.btnK.Size = new System.Drawing.Size(43, 33);
             this.btnK.Text = "K";
             // 
             // btnL
             // 
-            this.btnL.Location = new System.Drawing.Point(430, 102);
+            this.btnL.Location = new System.Drawing.Point(359, 85);
             this.btnL.Name = "btnL";
-            this.btnL.Size = new System.Drawing.Size(52, 40);
+            this.btnL.Size = new System.Drawing.Size(43, 33);
             this.btnL.Text = "L";
             // 
             // btnBack
             // 
-            this.btnBack.Location = new System.Drawing.Point(483, 102);
+            this.btnBack.Location = new System.Drawing.Point(403, 85);
             this.btnBack.Name = "btnBack";
-            this.btnBack.Size = new System.Drawing.Size(52, 40);
+            this.btnBack.Size = new System.Drawing.Size(43, 33);
             this.btnBack.Text = "Back";
             // 
             // btnCaps
             // 
-            this.btnCaps.Location = new System.Drawing.Point(6, 145);
+            this.btnCaps.Location = new System.Drawing.Point(5, 121);
             this.btnCaps.Name = "btnCaps";
-            this.btnCaps.Size = new System.Drawing.Size(52, 40);
+            this.btnCaps.Size = new System.Drawing.Size(43, 33);
             this.btnCaps.Text = "Caps";
             // 
             // btnZ
             // 
-            this.btnZ.Location = new System.Drawing.Point(59, 145);
+            this.btnZ.Location = new System.Drawing.Point(49, 121);
             this.btnZ.Name = "btnZ";
-            this.btnZ.Size = new System.Drawing.Size(52, 40);
+            this.btnZ.Size = new System.Drawing.Size(43, 33);
             this.btnZ.Text = "Z";
             // 
             // btnX
             // 
-            this.btnX.Location = new System.Drawing.Point(112, 145);
+            this.btnX.Location = new System.Drawing.Point(94, 121);
             this.btnX.Name = "btnX";
-            this.btnX.Size = new System.Drawing.Size(52, 40);
+            this.btnX.Size = new System.Drawing.Size(43, 33);
             this.btnX.Text = "X";
             // 
             // btnC
             // 
-            this.btnC.Location = new System.Drawing.Point(165, 145);
+            this.btnC.Location = new System.Drawing.Point(138, 121);
             this.btnC.Name = "btnC";
-            this.btnC.Size = new System.Drawing.Size(52, 40);
+            this.btnC.Size = new System.Drawing.Size(43, 33);
             this.btnC.Text = "C";
             // 
             // btnV
             // 
-            this.btnV.Location = new System.Drawing.Point(218, 145);
+            this.btnV.Location = new System.Drawing.Point(182, 121);
             this.btnV.Name = "btnV";
-            this.btnV.Size = new System.Drawing.Size(52, 40);
+            this.btnV.Size = new System.Drawing.Size(43, 33);
             this.btnV.Text = "V";
             // 
             // btnB
             // 
-            this.btnB.Location = new System.Drawing.Point(271, 145);
+            this.btnB.Location = new System.Drawing.Point(226, 121);
             this.btnB.Name = "btnB";
-            this.btnB.Size = new System.Drawing.Size(52, 40);
+            this.btnB.Size = new System.Drawing.Size(43, 33);
             this.btnB.Text = "B";
             // 
             // btnN
             // 
-            this.btnN.Location = new System.Drawing.Point(324, 145);
+            this.btnN.Location = new System.Drawing.Point(271, 121);
             this.btnN.Name = "btnN";
-            this.btnN.Size = new System.Drawing.Size(52, 40);
+            this.btnN.Size = new System.Drawing.Size(43, 33);
             this.btnN.Text = "N";
             // 
             // btnM
             // 
-            this.btnM.Location = new System.Drawing.Point(377, 145);
+            this.btnM.Location = new System.Drawing.Point(315, 121);
             this.btnM.Name = "btnM";
-            this.btnM.Size = new System.Drawing.Size(52, 40);
+            this.btnM.Size = new System.Drawing.Size(43, 33);
             this.btnM.Text = "M";
             // 
             // btnSpace
             // 
-            this.btnSpace.Location = new System.Drawing.Point(430, 145);
+            this.btnSpace.Location = new System.Drawing.Point(359, 121);
             this.btnSpace.Name = "btnSpace";
-            this.btnSpace.Size = new System.Drawing.Size(52, 40);
+            this.btnSpace.Size = new System.Drawing.Size(43, 33);
             this.btnSpace.Text = "Space";
             // 
             // button18
             // 
-            this.button18.Location = new System.Drawing.Point(483, 145);
+            this.button18.Location = new System.Drawing.Point(403, 121);
             this.button18.Name = "button18";
-            this.button18.Size = new System.Drawing.Size(52, 40);
+            this.button18.Size = new System.Drawing.Size(43, 33);
             this.button18.Text = ".";
             // 
             // groupBox13
@@ -2222,85 +2222,85 @@ namespace Restaurant
             this.groupBox13.Controls.Add(this.btnPosNarrationEnter);
             this.groupBox13.Controls.Add(this.button20);
             this.groupBox13.Controls.Add(this.button21);
-            this.groupBox13.Location = new System.Drawing.Point(6, 714);
+            this.groupBox13.Location = new System.Drawing.Point(5, 596);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(540, 132);
+            this.groupBox13.Size = new System.Drawing.Size(451, 110);
             this.groupBox13.Text = "Narration";
             // 
             // flpPosNarration
             // 
             this.flpPosNarration.AutoScroll = true;
-            this.flpPosNarration.Location = new System.Drawing.Point(6, 16);
+            this.flpPosNarration.Location = new System.Drawing.Point(5, 13);
             this.flpPosNarration.Name = "flpPosNarration";
-            this.flpPosNarration.Size = new System.Drawing.Size(380, 110);
+            this.flpPosNarration.Size = new System.Drawing.Size(317, 92);
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(392, 16);
+            this.textBox7.Location = new System.Drawing.Point(327, 13);
             this.textBox7.Name = "textBox7";
-            this.textBox7.Size = new System.Drawing.Size(140, 20);
+            this.textBox7.Size = new System.Drawing.Size(117, 17);
             // 
             // btnPosNarrationEnter
             // 
-            this.btnPosNarrationEnter.Location = new System.Drawing.Point(392, 40);
+            this.btnPosNarrationEnter.Location = new System.Drawing.Point(327, 33);
             this.btnPosNarrationEnter.Name = "btnPosNarrationEnter";
-            this.btnPosNarrationEnter.Size = new System.Drawing.Size(140, 26);
+            this.btnPosNarrationEnter.Size = new System.Drawing.Size(117, 22);
             this.btnPosNarrationEnter.Text = "Enter";
             // 
             // button20
             // 
-            this.button20.Location = new System.Drawing.Point(392, 70);
+            this.button20.Location = new System.Drawing.Point(327, 58);
             this.button20.Name = "button20";
-            this.button20.Size = new System.Drawing.Size(140, 26);
+            this.button20.Size = new System.Drawing.Size(117, 22);
             this.button20.Text = "Clear";
             // 
             // button21
             // 
-            this.button21.Location = new System.Drawing.Point(392, 100);
+            this.button21.Location = new System.Drawing.Point(327, 84);
             this.button21.Name = "button21";
-            this.button21.Size = new System.Drawing.Size(140, 26);
+            this.button21.Size = new System.Drawing.Size(117, 22);
             this.button21.Text = "Close";
             // 
             // lblGrossAmt
             // 
             this.lblGrossAmt.Location = new System.Drawing.Point(0, 0);
             this.lblGrossAmt.Name = "lblGrossAmt";
-            this.lblGrossAmt.Size = new System.Drawing.Size(10, 10);
+            this.lblGrossAmt.Size = new System.Drawing.Size(8, 8);
             this.lblGrossAmt.Visible = false;
             // 
             // lblDiscount
             // 
             this.lblDiscount.Location = new System.Drawing.Point(0, 0);
             this.lblDiscount.Name = "lblDiscount";
-            this.lblDiscount.Size = new System.Drawing.Size(10, 10);
+            this.lblDiscount.Size = new System.Drawing.Size(8, 8);
             this.lblDiscount.Visible = false;
             // 
             // lblNetAmt
             // 
             this.lblNetAmt.Location = new System.Drawing.Point(0, 0);
             this.lblNetAmt.Name = "lblNetAmt";
-            this.lblNetAmt.Size = new System.Drawing.Size(10, 10);
+            this.lblNetAmt.Size = new System.Drawing.Size(8, 8);
             this.lblNetAmt.Visible = false;
             // 
             // lblServiceTax
             // 
             this.lblServiceTax.Location = new System.Drawing.Point(0, 0);
             this.lblServiceTax.Name = "lblServiceTax";
-            this.lblServiceTax.Size = new System.Drawing.Size(10, 10);
+            this.lblServiceTax.Size = new System.Drawing.Size(8, 8);
             this.lblServiceTax.Visible = false;
             // 
             // lblPosAmount
             // 
             this.lblPosAmount.Location = new System.Drawing.Point(0, 0);
             this.lblPosAmount.Name = "lblPosAmount";
-            this.lblPosAmount.Size = new System.Drawing.Size(10, 10);
+            this.lblPosAmount.Size = new System.Drawing.Size(8, 8);
             this.lblPosAmount.Visible = false;
             // 
             // lblAmountPos
             // 
             this.lblAmountPos.Location = new System.Drawing.Point(0, 0);
             this.lblAmountPos.Name = "lblAmountPos";
-            this.lblAmountPos.Size = new System.Drawing.Size(10, 10);
+            this.lblAmountPos.Size = new System.Drawing.Size(8, 8);
             this.lblAmountPos.Visible = false;
             // 
             // ItemId
@@ -2319,31 +2319,31 @@ namespace Restaurant
             // 
             this.ItemCode.HeaderText = "Code";
             this.ItemCode.Name = "ItemCode";
-            this.ItemCode.Width = 70;
+            this.ItemCode.Width = 58;
             // 
             // ItemName
             // 
             this.ItemName.HeaderText = "Item";
             this.ItemName.Name = "ItemName";
-            this.ItemName.Width = 200;
+            this.ItemName.Width = 167;
             // 
             // Qty
             // 
             this.Qty.HeaderText = "Qty";
             this.Qty.Name = "Qty";
-            this.Qty.Width = 60;
+            this.Qty.Width = 50;
             // 
             // Rate
             // 
             this.Rate.HeaderText = "Rate";
             this.Rate.Name = "Rate";
-            this.Rate.Width = 70;
+            this.Rate.Width = 58;
             // 
             // Amount
             // 
             this.Amount.HeaderText = "Amount";
             this.Amount.Name = "Amount";
-            this.Amount.Width = 80;
+            this.Amount.Width = 67;
             // 
             // Charge
             // 
@@ -2361,25 +2361,25 @@ namespace Restaurant
             // 
             this.ItemCodePos.HeaderText = "Code";
             this.ItemCodePos.Name = "ItemCodePos";
-            this.ItemCodePos.Width = 60;
+            this.ItemCodePos.Width = 50;
             // 
             // ItemPos
             // 
             this.ItemPos.HeaderText = "Item";
             this.ItemPos.Name = "ItemPos";
-            this.ItemPos.Width = 170;
+            this.ItemPos.Width = 142;
             // 
             // QtyPos
             // 
             this.QtyPos.HeaderText = "Qty";
             this.QtyPos.Name = "QtyPos";
-            this.QtyPos.Width = 50;
+            this.QtyPos.Width = 42;
             // 
             // RatePos
             // 
             this.RatePos.HeaderText = "Rate";
             this.RatePos.Name = "RatePos";
-            this.RatePos.Width = 60;
+            this.RatePos.Width = 50;
             // 
             // GrossAmtPos
             // 
@@ -2409,13 +2409,13 @@ namespace Restaurant
             // 
             this.TaxAmtPos.HeaderText = "Tax";
             this.TaxAmtPos.Name = "TaxAmtPos";
-            this.TaxAmtPos.Width = 60;
+            this.TaxAmtPos.Width = 50;
             // 
             // AmountPos
             // 
             this.AmountPos.HeaderText = "Amount";
             this.AmountPos.Name = "AmountPos";
-            this.AmountPos.Width = 80;
+            this.AmountPos.Width = 67;
             // 
             // SalesIncPos
             // 
@@ -2445,7 +2445,7 @@ namespace Restaurant
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1264, 930);
+            this.ClientSize = new System.Drawing.Size(1055, 777);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox7);
             this.Controls.Add(this.gbNarration);
