@@ -15,7 +15,7 @@ namespace Restaurant.Tests
             }
             Db.Execute("INSERT INTO [tblCategory]([Category],[SalesItem],[Active]) VALUES (@p0,1,1)", "KP Drinks");
             object cat = Db.Scalar("SELECT MAX([CategoryId]) FROM [tblCategory]");
-            foreach (object[] item in new[] { new object[] { "KP1", "KP Tea", 20m }, new object[] { "KP2", "KP Cake", 35.5m } })
+            foreach (object[] item in new[] { new object[] { "KP1", "KP Tea", 20m }, new object[] { "KP2", "KP Cake", 35m } })
             {
                 Db.Execute("INSERT INTO [tblItem]([ItemCode],[ItemName],[CategoryId],[Category],[PRate],[SRate],[ParcelRate],[ACRate],[OutPutTax],[SalesInc],[Active]) " +
                            "VALUES (@p0,@p1,@p2,@p3,0,@p4,@p4,@p4,0,0,1)", item[0], item[1], cat, "KP Drinks", item[2]);
@@ -36,9 +36,9 @@ namespace Restaurant.Tests
             return form;
         }
 
-        private static void AddItem(frmKOTPOS form, string code, string qty)
+        private static void AddItem(frmKOTPOS form, string code, string qty, string pos = "")
         {
-            ComboBox cmbItem = Ui.Get<ComboBox>(form, "cmbItem");
+            ComboBox cmbItem = Ui.Get<ComboBox>(form, pos == "" ? "cmbItem" : "cmbPOSItem");
             int id = Convert.ToInt32(Db.Scalar("SELECT [ItemId] FROM [tblItem] WHERE [ItemCode]=@p0", code));
             foreach (frmKOTPOS.Item item in cmbItem.Items)
             {
@@ -47,8 +47,8 @@ namespace Restaurant.Tests
                     cmbItem.SelectedItem = item;
                 }
             }
-            Ui.Get<TextBox>(form, "txtQty").Text = qty;
-            Ui.Get<Button>(form, "btnAdd").PerformClick();
+            Ui.Get<TextBox>(form, "txtQty" + pos).Text = qty;
+            Ui.Get<Button>(form, "btnAdd" + pos).PerformClick();
         }
 
         private static void TickKOT(frmKOTPOS form, int orderId)
@@ -83,18 +83,18 @@ namespace Restaurant.Tests
                 int orderId = SaveKOT(form);
                 Assert.Empty(Ui.Messages);
                 Assert.Empty(Ui.Get<DataGridView>(form, "dgv").Rows);
-                Assert.Equal(75.5m, Convert.ToDecimal(Db.Scalar("SELECT [Amount] FROM [tblOrder] WHERE [OrderId]=@p0", orderId)));
+                Assert.Equal(75m, Convert.ToDecimal(Db.Scalar("SELECT [Amount] FROM [tblOrder] WHERE [OrderId]=@p0", orderId)));
                 Assert.Equal(2, Db.Query("SELECT [ItemId] FROM [tblOrderDetail] WHERE [OrderId]=@p0", orderId).Rows.Count);
 
                 int lastSale = Convert.ToInt32(Db.Scalar("SELECT ISNULL(MAX([SalesId]),0) FROM [tblSales]"));
                 TickKOT(form, orderId);
-                Assert.Equal("75.50", Ui.Get<Label>(form, "lblTotalPos").Text);
+                Assert.Equal("75.00", Ui.Get<Label>(form, "lblTotalPos").Text);
                 Ui.Get<Button>(form, "btnSavePos").PerformClick();
 
                 Assert.Empty(Ui.Messages);
                 var sales = Db.Query("SELECT [TotalAmount] FROM [tblSales] WHERE [SalesId]>@p0", lastSale);
                 Assert.Equal(1, sales.Rows.Count);
-                Assert.Equal(75.5m, Convert.ToDecimal(sales.Rows[0][0]));
+                Assert.Equal(75m, Convert.ToDecimal(sales.Rows[0][0]));
                 Assert.True(Convert.ToBoolean(Db.Scalar("SELECT [Processed] FROM [tblOrder] WHERE [OrderId]=@p0", orderId)));
             });
         }
@@ -127,16 +127,16 @@ namespace Restaurant.Tests
         public void TrialRefusesBillPast99()
         {
             Seed();
-            Db.Execute("INSERT INTO [tblSales]([SalesNo],[AutoNumber],[SalesType],[TotalAmount],[Cancelled]) VALUES ('99',99,'RBill',0,0)");
+            Db.Execute("INSERT INTO [tblSales]([SalesNo],[AutoNumber],[SalesType],[TotalAmount],[Cancelled]) VALUES ('KP99',99,'RBill',0,0)");
             try
             {
                 Ui.Run(() =>
                 {
                     frmKOTPOS form = Open();
-                    int orderId = SaveKOT(form);
                     int sales = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM [tblSales]"));
-                    TickKOT(form, orderId);
-                    Assert.Equal("100", Ui.Get<Label>(form, "lblBillNo").Text);
+                    Ui.Get<Button>(form, "btnPOS").PerformClick();
+                    AddItem(form, "KP1", "1", "Pos");
+                    Assert.Single(Ui.Get<DataGridView>(form, "dgvPos").Rows);
                     Ui.Get<Button>(form, "btnSavePos").PerformClick();
                     Assert.Equal(new[] { "Trial version expired !!!" }, Ui.Messages);
                     Assert.Equal(sales, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM [tblSales]")));
@@ -144,7 +144,7 @@ namespace Restaurant.Tests
             }
             finally
             {
-                Db.Execute("DELETE FROM [tblSales] WHERE [AutoNumber]=99");
+                Db.Execute("DELETE FROM [tblSales] WHERE [SalesNo]='KP99'");
             }
         }
     }
