@@ -46,6 +46,10 @@ namespace Restaurant
 
         private void btnMenu_Click(object sender, EventArgs e)
         {
+            frmMenu menu = new frmMenu();
+            menu.LoadWindow(this);
+            menu.MdiParent = this;
+            menu.Show();
         }
 
         private void btnLogout_Click(object sender, EventArgs e)

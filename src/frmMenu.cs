@@ -335,6 +335,8 @@ namespace Restaurant
         /// </summary>
         private void frmMenu_Resize(object sender, EventArgs e)
         {
+            // Mono scales the form while it is built, before it has its MDI parent.
+            if (MdiParent == null) return;
             this.Location = new Point((MdiParent.Width - this.Width)/2 +150, ((MdiParent.Height - this.Height)/2)-40);
         }
 

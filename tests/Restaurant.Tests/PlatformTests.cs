@@ -159,5 +159,36 @@ namespace Restaurant.Tests
                 }
             });
         }
+
+        [Fact]
+        public void PoleTestLineReachesTheDisplay()
+        {
+            Db.Setup();
+            string received = "";
+            System.Threading.Thread reader = new System.Threading.Thread(() =>
+            {
+                using (FileStream display = new FileStream(Path.Combine(Db.Root, ".run", "pole-display"), FileMode.Open, FileAccess.Read))
+                {
+                    byte[] buffer = new byte[40];
+                    int read = 0;
+                    while (read < 40)
+                    {
+                        read += display.Read(buffer, read, 40 - read);
+                    }
+                    received = Encoding.ASCII.GetString(buffer);
+                }
+            });
+            reader.IsBackground = true;
+            reader.Start();
+            Ui.Run(() =>
+            {
+                frmSettings settings = SettingsTests.Open(Db.Login("admin", "admin"));
+                Class.clsMain.PoleDisplayPort = Path.Combine(Db.Root, ".run", "pole-port");
+                Ui.Call(settings, "btnPoleTest_Click");
+                Assert.Equal(new[] { "Success" }, Ui.Messages.ToArray());
+            });
+            Assert.True(reader.Join(5000));
+            Assert.Equal("RESTAURANT", received.Trim().Split(' ').Last());
+        }
     }
 }
