@@ -58,6 +58,8 @@ namespace Restaurant
         {
             try
             {
+                // The bill and KOT prints read the token file, as frmRBill's load makes it.
+                if (!System.IO.File.Exists("Tocken.txt")) System.IO.File.Create("Tocken.txt").Dispose();
                 GetCompanyStatus();
                 GetPrintSettings();
                 

@@ -202,7 +202,7 @@ namespace Restaurant
              
                 string TokenNo = "";
                 // The token file is read on every bill, even when tokens are not printed. If the
-                // file is missing, an exception ends the print. If the first line is not a number,
+                // first line is not a number,
                 // Convert.ToInt32 throws.
                 StreamReader sreader1 = new StreamReader("Tocken.txt");
                 int noTocken1 = Convert.ToInt32(sreader1.ReadLine());

@@ -263,7 +263,7 @@ namespace Restaurant
             String Tokenno = "";
 
             // The token number is read from the first line of Tocken.txt in the working directory
-            // even when TokenActive is off, so a missing file or a non-numeric first line throws
+            // even when TokenActive is off, so a non-numeric first line throws
             // before anything else is drawn.
             StreamReader reader1 = new StreamReader("Tocken.txt");
             int Tokenno1 = Convert.ToInt32(reader1.ReadLine());
