@@ -77,6 +77,8 @@ namespace Restaurant.Tests
         public void KOTSavedThenBilledInPOSByTickingIt()
         {
             Seed();
+            // Without frmRBill's load having run, the bill print still finds its token file.
+            System.IO.File.Delete("Tocken.txt");
             Ui.Run(() =>
             {
                 frmKOTPOS form = Open();
