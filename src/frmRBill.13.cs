@@ -1079,6 +1079,12 @@ namespace Restaurant
                 clsMain.AutoSync = Convert.ToBoolean(sKeyvalue);
             }
 
+            dt = oDataclass.ExecuteSelectQuery(sSql + "SyncServer'");
+            foreach (DataRow row in dt.Tables[0].Rows)
+            {
+                clsMain.SyncServer = row["KeyValue"].ToString();
+            }
+
 
             sKeyname = "EmployeeMode";
             dt = oDataclass.ExecuteSelectQuery(sSql + sKeyname + "'");

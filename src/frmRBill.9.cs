@@ -131,7 +131,7 @@ namespace Restaurant
 					restId = dataRow["RestId"].ToString();
 				}
 			}
-			SqlConnection selectCommand = new SqlConnection("Data Source=203.0.113.10,1232;Initial Catalog=CentralSettings;User Id=YOUR_USER_ID;Password=YOUR_PASSWORD");
+			SqlConnection selectCommand = new SqlConnection("Data Source=" + clsMain.SyncServer + ";Initial Catalog=CentralSettings;User Id=YOUR_USER_ID;Password=YOUR_PASSWORD");
 			selectCommand.Open();
 			string selectCommandText = "Select [RestaurantId],[BranchId],[ServerName],[DatabaseName],[Username],[Password] FROM [tblDatabaseSettings] WHERE [RestaurantId]=@RestaurantId";
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, selectCommand);
@@ -564,7 +564,8 @@ namespace Restaurant
 			dataSet = clsRestaurant.ExecuteSelectQuery(selectQueryText);
 			// The schema is written so that ReadXml in UpdateDB gets the column types back. The
 			// file name is fetchtable + ".xml", which the _Load methods pass to UpdateDB by the
-			// same name. The DB folder under the startup path must already exist.
+			// same name.
+			Directory.CreateDirectory(Application.StartupPath + "\\DB");
 			dataSet.WriteXml(Application.StartupPath + "\\DB\\" + fetchtable + ".xml", XmlWriteMode.WriteSchema);
 			dataSet.Clear();
 		}

@@ -329,7 +329,7 @@ namespace Restaurant
                 {
                         DataSet ds = new DataSet();
                         string strRestaurantId = "";
-                    SqlConnection obj_Con_Server = new SqlConnection("Data Source=203.0.113.10,1232;Initial Catalog=SyncAdminDb;User Id=<user>;Password=<password>");
+                    SqlConnection obj_Con_Server = new SqlConnection("Data Source=" + Class.clsMain.SyncServer + ";Initial Catalog=SyncAdminDb;User Id=<user>;Password=<password>");
                         // The connection is opened here and reached only when
                         // SyncronizationSettings is true. A failure surfaces through the catch in
                         // frmSettings_Load, which shows the message, and the loads after it do not

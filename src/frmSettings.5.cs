@@ -882,6 +882,11 @@ namespace Restaurant
                 // absent, the shared value keeps whatever it held before this screen opened.
                 Restaurant.Class.clsMain.SyncronizationSettings = Convert.ToBoolean(sKeyValue);
             }
+            aDataSet = objRestaurant.ExecuteSelectQuery(strSQL + "SyncServer'");
+            foreach (DataRow DR in aDataSet.Tables[0].Rows)
+            {
+                Restaurant.Class.clsMain.SyncServer = DR["KeyValue"].ToString();
+            }
             //START..PRINT SETTING CHECKBOX FOR ADD AC EXPENCES BILL
             str = "AddACExpencePrint";
             aDataSet = objRestaurant.ExecuteSelectQuery(strSQL + str + "'");

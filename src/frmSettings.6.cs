@@ -244,7 +244,7 @@ namespace Restaurant
 		{
 			string s = "";
 			DataSet dataSet = new DataSet();
-			SqlConnection selectConnection = new SqlConnection("Data Source=203.0.113.10,1232;Initial Catalog=SyncAdmin;User Id=SyncAdminUser;Password=<password>");
+			SqlConnection selectConnection = new SqlConnection("Data Source=" + clsMain.SyncServer + ";Initial Catalog=SyncAdmin;User Id=SyncAdminUser;Password=<password>");
 			selectConnection.Open();
 			SqlCommand command = new SqlCommand();
 			int num = 0;
@@ -326,6 +326,7 @@ namespace Restaurant
 			string selectCommandText = "SELECT * FROM " + fetchtable + text;
 			dataSet = new DataSet();
 			dataSet = this.obj.ExecuteSelectQuery(selectCommandText);
+			Directory.CreateDirectory(Application.StartupPath + "\\DB");
 			dataSet.WriteXml(Application.StartupPath + "\\DB\\" + fetchtable + ".xml", XmlWriteMode.WriteSchema);
 			dataSet.Clear();
 		}

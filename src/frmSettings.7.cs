@@ -199,7 +199,7 @@ namespace Restaurant
             SqlDataAdapter da;
 
 
-            SqlConnection cn = new SqlConnection("Data Source=203.0.113.10,1232;Initial Catalog=BrametoPro_Admin;User Id=<user_id>;Password=<password>");
+            SqlConnection cn = new SqlConnection("Data Source=" + clsMain.SyncServer + ";Initial Catalog=BrametoPro_Admin;User Id=<user_id>;Password=<password>");
             cn.Open();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = cn;
@@ -229,7 +229,7 @@ namespace Restaurant
             int RestaurantId = 0;
             DataSet ds = new DataSet();
             SqlDataAdapter da;
-            SqlConnection cn = new SqlConnection("Data Source=203.0.113.10,1232;Initial Catalog=BrametoPro_Admin;User Id=<user_id>;Password=<password>");
+            SqlConnection cn = new SqlConnection("Data Source=" + clsMain.SyncServer + ";Initial Catalog=BrametoPro_Admin;User Id=<user_id>;Password=<password>");
             cn.Open();
             SqlCommand cmd = new SqlCommand();
             string Admin = "Select RestaurantId FROM tblSyncStatus WHERE RestaurantId=@RestaurantId AND Status='Approved'";

@@ -203,6 +203,7 @@ namespace Restaurant.Class
         public static bool AddACExpencePrint;
         public static bool ChairSettings;
         public static bool AutoSync;
+        public static string SyncServer;
 
         /// <summary>
         /// Also picks the .ini file that GetSource reads, so changing it at run time switches the
