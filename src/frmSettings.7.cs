@@ -191,7 +191,7 @@ namespace Restaurant
 
         private void btnSyncPassword_Click(object sender, EventArgs e)
         {
-            string ProfilePassword = "";
+            string ProfilePassword = null;
             int RestaurantId = 0;
             string Password = "";
             DataSet ds = new DataSet();

@@ -5,7 +5,7 @@ namespace Restaurant.Tests
 {
     public class SettingsTests
     {
-        private static frmSettings Open(frmMain main)
+        internal static frmSettings Open(frmMain main)
         {
             frmSettings settings = new frmSettings();
             settings.MdiParent = main;
