@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 using Restaurant.Class;
@@ -40,34 +41,40 @@ namespace Restaurant.Tests
             }
         }
 
-        private static void Bill()
+        /// <summary>
+        /// Saves a two-line bill, runs the sync and finds the bill's row and lines in the branch; the
+        /// bill then leaves this database again, as ReportTests count every bill of today.
+        /// </summary>
+        private static void BillIsSynced(Action sync)
         {
-            frmRBill bill = RBillTests.Open();
-            RBillTests.Add(bill, "Bill Tea", "2");
-            RBillTests.Add(bill, "Bill Coffee", "1");
-            Ui.Call(bill, "btnSave_Click_1");
-            bill.Close();
-        }
-
-        private static void AssertBranchHoldsTheSales()
-        {
+            Ui.Run(() =>
+            {
+                frmRBill bill = RBillTests.Open();
+                RBillTests.Add(bill, "Bill Tea", "2");
+                RBillTests.Add(bill, "Bill Coffee", "1");
+                Ui.Call(bill, "btnSave_Click_1");
+            });
             object id = Db.Scalar("SELECT MAX([SalesId]) FROM [tblSales]");
-            Assert.Equal(Db.Scalar("SELECT COUNT(*) FROM [tblSales]"), Db.Scalar("SELECT COUNT(*) FROM [Branch].[dbo].[tblSales]"));
-            Assert.Equal(Db.Scalar("SELECT COUNT(*) FROM [tblSalesDetail]"), Db.Scalar("SELECT COUNT(*) FROM [Branch].[dbo].[tblSalesDetail]"));
-            Assert.Equal(2, Db.Scalar("SELECT COUNT(*) FROM [Branch].[dbo].[tblSalesDetail] WHERE [SalesId]=@p0", id));
+            try
+            {
+                Ui.Run(sync);
+                Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM [Branch].[dbo].[tblSales] WHERE [SalesId]=@p0", id));
+                Assert.Equal(2, Db.Scalar("SELECT COUNT(*) FROM [Branch].[dbo].[tblSalesDetail] WHERE [SalesId]=@p0", id));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM [tblSalesDetail] WHERE [SalesId]=@p0", id);
+                Db.Execute("DELETE FROM [tblAccount] WHERE [TrType]='RBill' AND [TrId]=@p0", id);
+                Db.Execute("DELETE FROM [tblSales] WHERE [SalesId]=@p0", id);
+            }
         }
 
         [Fact]
         public void SyncAfterABillCopiesTheNewSalesIntoTheBranch()
         {
             Central("CentralSettings");
-            Ui.Run(() =>
-            {
-                Ui.Call(RBillTests.Open(), "bgWorker_DoWork", null, null);
-                Bill();
-                Ui.Call(RBillTests.Open(), "bgWorker_DoWork", null, null);
-            });
-            AssertBranchHoldsTheSales();
+            Ui.Run(() => Ui.Call(RBillTests.Open(), "bgWorker_DoWork", null, null));
+            BillIsSynced(() => Ui.Call(RBillTests.Open(), "bgWorker_DoWork", null, null));
         }
 
         [Fact]
@@ -78,15 +85,13 @@ namespace Restaurant.Tests
             Db.Execute("INSERT INTO [tblApplicationSettings] ([KeyName],[KeyValue]) VALUES ('SyncronizationSettings','True')");
             try
             {
-                Ui.Run(() =>
+                BillIsSynced(() =>
                 {
-                    Bill();
                     frmSettings settings = SettingsTests.Open(Db.Login("admin", "admin"));
                     Assert.Equal("Branch", Ui.Get<TextBox>(settings, "txtDatabase").Text);
                     Ui.Call(settings, "bgWorker_DoWork", null, null);
                     Assert.Equal("100 %", Ui.Get<Label>(settings, "lblPercentage").Text);
                 });
-                AssertBranchHoldsTheSales();
             }
             finally
             {
