@@ -77,8 +77,19 @@ namespace Restaurant.Tests
         public void KOTSavedThenBilledInPOSByTickingIt()
         {
             Seed();
-            // Without frmRBill's load having run, the bill print still finds its token file.
+            // The bill prints, and finds its token file without frmRBill's load having made it.
             System.IO.File.Delete("Tocken.txt");
+            if (Db.Scalar("SELECT COUNT(*) FROM [tblRestaurantSettings]").ToString() == "0")
+            {
+                new Class.clsRestaurant().ExecuteRestaurantQueryInsert("Test Restaurant", "1 Main Street", "", "", "", "Thank you", 1, "");
+            }
+            int keys = Convert.ToInt32(Db.Scalar("SELECT ISNULL(MAX([KeyId]),0) FROM [tblApplicationSettings]"));
+            foreach (string[] key in new[] { new[] { "RBillPrint", "True" }, new[] { "RBillPrinterName", "PDF" }, new[] { "ItemPrintSize", "9" } })
+            {
+                Db.Execute("INSERT INTO [tblApplicationSettings]([KeyName],[KeyValue]) VALUES (@p0,@p1)", key[0], key[1]);
+            }
+            try
+            {
             Ui.Run(() =>
             {
                 frmKOTPOS form = Open();
@@ -99,6 +110,11 @@ namespace Restaurant.Tests
                 Assert.Equal(75m, Convert.ToDecimal(sales.Rows[0][0]));
                 Assert.True(Convert.ToBoolean(Db.Scalar("SELECT [Processed] FROM [tblOrder] WHERE [OrderId]=@p0", orderId)));
             });
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM [tblApplicationSettings] WHERE [KeyId]>@p0", keys);
+            }
         }
 
         [Fact]
