@@ -437,8 +437,9 @@ namespace Restaurant
 
         private void frmUserGroup_Resize(object sender, EventArgs e)
         {
-            // Centres the form in its MDI parent on every resize. This throws if the form is shown
-            // without an MdiParent.
+            // Centres the form in its MDI parent on every resize. Mono scales the form while it is
+            // built, before it has its MDI parent.
+            if (base.MdiParent == null) return;
             base.Location = new System.Drawing.Point((base.MdiParent.Width - base.Width) / 2, (base.MdiParent.Height - base.Height) / 2);
         }
 
