@@ -2025,15 +2025,16 @@ namespace Restaurant
             DateTime dt = new DateTime();
             dt = System.DateTime.Now;
             int n = dt.Year;
+            // Parsed as .NET's DateTimePicker.Text does; Mono's Text setter takes only its own format.
             if (dt.Month > 3)
             {
-                dtpFrom.Text = "01-April-" + n;
-                dtpTo.Text = "31-March-" + (n + 1);
+                dtpFrom.Value = DateTime.Parse("01-April-" + n);
+                dtpTo.Value = DateTime.Parse("31-March-" + (n + 1));
             }
             else
             {
-                dtpFrom.Text = "01-April-" + (n - 1);
-                dtpTo.Text = "31-March-" + n;
+                dtpFrom.Value = DateTime.Parse("01-April-" + (n - 1));
+                dtpTo.Value = DateTime.Parse("31-March-" + n);
             }
         }
 

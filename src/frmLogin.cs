@@ -336,8 +336,9 @@ namespace Restaurant
 
         private void frmLogin_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Mono's Exit closes this form again while it is closing.
-            if (closing) return;
+            // Mono's Exit closes this form again while it is closing. When the main window closes,
+            // it exits itself after its FormClosed (backup on close), which Mono's Exit would skip.
+            if (closing || e.CloseReason == CloseReason.MdiFormClosing) return;
             closing = true;
             Application.Exit();
         }
