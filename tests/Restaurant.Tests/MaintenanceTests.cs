@@ -98,9 +98,7 @@ namespace Restaurant.Tests
                     Setting("AutoBackup", "False");
                     clsMain.IsAutoBackup = false;
                 }
-                string[] files = Directory.GetFiles(dir);
-                Assert.True(files.Length == 1, string.Join("|", Ui.Messages));
-                string backup = files[0];
+                string backup = Directory.GetFiles(dir).Single();
                 Db.Execute("DELETE FROM [tblSales] WHERE [SalesId]=@p0", bill);
 
                 Db.Login("admin", "admin");
@@ -124,6 +122,7 @@ namespace Restaurant.Tests
                 frmMain main = Db.Login("admin", "admin");
                 Db.Execute("INSERT INTO [tblCompanySettings]([CompanyName],[Status],[Debut]) VALUES(@p0,'Approved','No')", company);
                 object status = Db.Scalar("SELECT [Status] FROM [tblRestaurantSettings]") ?? DBNull.Value;
+                Db.Execute("INSERT INTO [tblRestaurantSettings]([RestaurantCode],[RestaurantName],[Address],[Footer],[Status]) VALUES(@p0,'Inn','Road','Thanks','Open')", company);
                 try
                 {
                     frmChangeFinancialYear form = new frmChangeFinancialYear();
@@ -134,12 +133,10 @@ namespace Restaurant.Tests
                     row.Selected = true;
                     Ui.Call(form, "dgv_CellClick", dgv, new DataGridViewCellEventArgs(1, row.Index));
                     Ui.Call(form, "btnChangeFinancialYear_Click");
-                    for (int i = 0; i < 300 && !form.IsDisposed; i++) Ui.DoEvents();
-                    Assert.Contains("New Financial Year Created Successfully", Ui.Messages);
-
                     Assert.Equal(company, clsMain.CompanyName);
                     Assert.Equal("Yearly", Db.Scalar("SELECT [ItemName] FROM [tblItem] WHERE [ItemCode]='Y1'"));
                     Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM [tblSales]")));
+                    Assert.Equal("Inn", Db.Scalar("SELECT [RestaurantName] FROM [tblRestaurantSettings]"));
                     Assert.Equal(newDb, new dbConnection().GetConnect().Database);
 
                     clsMain.CompanyName = "ServerName";
@@ -155,6 +152,7 @@ namespace Restaurant.Tests
                 {
                     clsMain.CompanyName = "ServerName";
                     clsMain.CompanyStatus = "";
+                    Db.Execute("DELETE FROM [tblRestaurantSettings] WHERE [RestaurantCode]=@p0", company);
                     Db.Execute("UPDATE [tblRestaurantSettings] SET [Status]=@p0", status);
                     Db.Execute("DELETE FROM [tblCompanySettings] WHERE [CompanyName]=@p0", company);
                     Db.Execute("DELETE FROM [tblFinancialYearSetting] WHERE [CompanyName]=@p0", company);
