@@ -78,6 +78,25 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void TrialRefusesTheClearingActions()
+        {
+            Db.Setup();
+            Ui.Run(() =>
+            {
+                Bill("T1");
+                frmSettings settings = SettingsTests.Open(Db.Login("admin", "admin"));
+                Ui.Messages.Clear();
+                Ui.OnDialog = f => f.Close();
+                foreach (string button in new[] { "btnTransactions_Click", "btnClearAllSales_Click", "btnResetTrNo_Click", "btnClearSales_Click" })
+                {
+                    Ui.Call(settings, button);
+                }
+                Assert.Equal(Enumerable.Repeat("Trial version expired !!! Please Register", 4), Ui.Messages);
+                Assert.Equal(1, Db.Query("SELECT * FROM [tblSales] WHERE [SalesNo]='T1'").Rows.Count);
+            });
+        }
+
+        [Fact]
         public void RestoreBringsBackABillDeletedAfterTheBackup()
         {
             Db.Setup();
