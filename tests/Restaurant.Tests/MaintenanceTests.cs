@@ -130,7 +130,8 @@ namespace Restaurant.Tests
         [Fact]
         public void YearRolloverStartsANewCompanyWithMastersAndClosesTheOld()
         {
-            Db.Setup();
+            // The rollover backs up the database named Restaurant.
+            Db.Setup(database: Db.Database);
             string company = "Inn" + DateTime.Now.ToString("HHmmss");
             int year = DateTime.Now.Year;
             string newDb = company + year + "_" + (year + 1);

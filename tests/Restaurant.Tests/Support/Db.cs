@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Restaurant.Class;
 
@@ -17,7 +18,11 @@ namespace Restaurant.Tests
         public static readonly string Port = Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330";
         public static readonly string Server = "127.0.0.1," + Port;
         public const string Database = "Restaurant";
+        private static readonly System.Collections.Generic.HashSet<string> databases = new System.Collections.Generic.HashSet<string>();
         private static bool ready, started;
+
+        /// <summary>The database the tests and the program use now.</summary>
+        public static string Current { get; private set; }
 
         public static string Root
         {
@@ -34,23 +39,65 @@ namespace Restaurant.Tests
 
         public static string StartupPath { get { return Application.StartupPath; } }
 
-        public static void Setup()
+        /// <summary>
+        /// Makes the test class's own database current (each test file gets one, set up on first
+        /// use), as the admin of the setup's company.
+        /// </summary>
+        public static void Setup([CallerFilePath] string caller = "", string database = null)
         {
-            if (ready)
+            database = database ?? Database + Path.GetFileNameWithoutExtension(caller.Replace('\\', '/'));
+            // The program reads the .ini without closing it; its reader must be gone before the
+            // .ini is written again.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            clsMain.CompanyName = "ServerName";
+            if (!started)
             {
-                // Each test starts as the admin of the setup's company.
-                clsMain.CompanyName = "ServerName";
+                started = true;
+                StartServer();
+            }
+            if (!ready)
+            {
+                throw new Exception("the SQL Server stand-in did not start");
+            }
+            string ini = Path.Combine(StartupPath, "Resources", "ServerName.ini");
+            if (databases.Contains(database))
+            {
+                if (database != Current)
+                {
+                    File.WriteAllLines(ini, new[] { Server, database, "sa", "sa", "Server" });
+                    Current = database;
+                    clsMain.GUserGroup = null;
+                }
                 if (clsMain.GUserGroup != "ADMIN")
                 {
                     Ui.Run(() => Login("admin", "admin"));
                 }
                 return;
             }
-            if (started)
+            databases.Add(database);
+            Current = database;
+            if (File.Exists(ini))
             {
-                throw new Exception("the database setup failed before");
+                File.Delete(ini);
             }
-            started = true;
+            Ui.Run(() =>
+            {
+                frmServer server = new frmServer();
+                Ui.Get<ComboBox>(server, "cboServerName").Text = Server;
+                Ui.Get<TextBox>(server, "txtDatabase").Text = database;
+                Ui.Get<TextBox>(server, "txtUserName").Text = "sa";
+                Ui.Get<TextBox>(server, "txtPassword").Text = "sa";
+                Ui.Call(server, "btnOK_Click");
+                Login("admin", "admin");
+                frmPasswordCheck check = new frmPasswordCheck("Update Database", "", true);
+                Ui.Get<TextBox>(check, "txtControlPassword").Text = "admin";
+                Ui.Call(check, "btnControlSubmit_Click");
+            });
+        }
+
+        private static void StartServer()
+        {
             string data = Path.Combine(Path.GetTempPath(), "restaurant-tests-" + Port);
             Environment.SetEnvironmentVariable("SQLSTANDIN_PGPORT", (int.Parse(Port) + 10000).ToString());
             if (Directory.Exists(data))
@@ -62,24 +109,6 @@ namespace Restaurant.Tests
             Script("start", data);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Script("stop", data);
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/control panel/international"));
-            string ini = Path.Combine(StartupPath, "Resources", "ServerName.ini");
-            if (File.Exists(ini))
-            {
-                File.Delete(ini);
-            }
-            Ui.Run(() =>
-            {
-                frmServer server = new frmServer();
-                Ui.Get<ComboBox>(server, "cboServerName").Text = Server;
-                Ui.Get<TextBox>(server, "txtDatabase").Text = Database;
-                Ui.Get<TextBox>(server, "txtUserName").Text = "sa";
-                Ui.Get<TextBox>(server, "txtPassword").Text = "sa";
-                Ui.Call(server, "btnOK_Click");
-                Login("admin", "admin");
-                frmPasswordCheck check = new frmPasswordCheck("Update Database", "", true);
-                Ui.Get<TextBox>(check, "txtControlPassword").Text = "admin";
-                Ui.Call(check, "btnControlSubmit_Click");
-            });
             ready = true;
         }
 
