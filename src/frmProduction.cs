@@ -327,7 +327,7 @@ namespace Restaurant
                     Qry = "INSERT INTO [tblStock] " +
                             "([TrDate],[TrId],[TrNo],[CostCenterId],[CostCenter],[TrType],[ItemId],[ItemCode],[ItemName],[QtyIn],[QtyOut],[PRate],[SRate]) " +
                             "VALUES "+
-                            "('" + dtpDate.Value.Date + "'," + Id + ",'" + SqlText(txtVchNo.Text) + "',2,'KITCHEN','Production'," + dgvSalesItem.Rows[i].Cells["ItemId"].Value + ",'" + SqlText(dgvSalesItem.Rows[i].Cells["ItemCode"].Value) + "','" + SqlText(dgvSalesItem.Rows[i].Cells["ItemName"].Value) + "',0," + SqlNumber(dgvSalesItem.Rows[i].Cells["Qty"].Value) + ",0,0)";
+                            "('" + dtpDate.Value.Date + "'," + Id + ",'" + SqlText(txtVchNo.Text) + "',2,'KITCHEN','Production'," + dgvSalesItem.Rows[i].Cells["ItemId"].Value + ",'" + SqlText(dgvSalesItem.Rows[i].Cells["ItemCode"].Value) + "','" + SqlText(dgvSalesItem.Rows[i].Cells["ItemName"].Value) + "'," + SqlNumber(dgvSalesItem.Rows[i].Cells["Qty"].Value) + ",0,0,0)";
 
                     
                     
@@ -343,7 +343,7 @@ namespace Restaurant
                     Qry = "INSERT INTO [tblStock] " +
                             "([TrDate],[TrId],[TrNo],[CostCenterId],[CostCenter],[TrType],[ItemId],[ItemCode],[ItemName],[QtyIn],[QtyOut],[PRate],[SRate]) " +
                             "VALUES "+
-                            "('" + dtpDate.Value.Date + "'," + Id + ",'" + SqlText(txtVchNo.Text) + "',2,'KITCHEN','Production'," + dgvPurchaseItem.Rows[i].Cells["PItemId"].Value + ",'" + SqlText(dgvPurchaseItem.Rows[i].Cells["PItemCode"].Value) + "','" + SqlText(dgvPurchaseItem.Rows[i].Cells["PItemName"].Value) + "'," + SqlNumber(dgvPurchaseItem.Rows[i].Cells["PQty"].Value) + ",0,0,0)";
+                            "('" + dtpDate.Value.Date + "'," + Id + ",'" + SqlText(txtVchNo.Text) + "',2,'KITCHEN','Production'," + dgvPurchaseItem.Rows[i].Cells["PItemId"].Value + ",'" + SqlText(dgvPurchaseItem.Rows[i].Cells["PItemCode"].Value) + "','" + SqlText(dgvPurchaseItem.Rows[i].Cells["PItemName"].Value) + "',0," + SqlNumber(dgvPurchaseItem.Rows[i].Cells["PQty"].Value) + ",0,0)";
                    
                     Obj1.ExecuteQuery(Qry);
                 }              
