@@ -15,7 +15,7 @@ if [ -z "$DISPLAY" ]; then
     fi
 fi
 # Settings' "Update Database" opens this key of the user's registry (Mono keeps it in files).
-mkdir -p "$HOME/.mono/registry/CurrentUser/Control Panel/International"
+mkdir -p "$HOME/.mono/registry/CurrentUser/control panel/international"
 # Printers: CUPS with a cups-pdf printer named PDF; what is printed lands in ~/PDF.
 if ! lpstat -r >/dev/null 2>&1; then
     cupsd
