@@ -29,7 +29,7 @@ namespace Restaurant.Tests
         static int Ledger(string name, string group)
         {
             int id = Math.Max(101, Convert.ToInt32(Db.Scalar("SELECT MAX([LedgerId]) FROM [tblLedger]"))) + 1;
-            Db.Execute("INSERT INTO [tblLedger] ([LedgerId],[LedgerName],[AccountGroup],[Address],[MobileNo],[Active]) VALUES (@p0,@p1,@p2,'MG Road','98450',  'True')", id, name, group);
+            Db.Execute("INSERT INTO [tblLedger] ([LedgerId],[LedgerName],[AccountGroup],[Address],[MobileNo],[Active]) VALUES (@p0,@p1,@p2,'MG Road','98450','True')", id, name, group);
             return id;
         }
 
@@ -37,6 +37,14 @@ namespace Restaurant.Tests
         {
             if (Db.Scalar("SELECT [KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]=@p0", key) == null)
                 Db.Execute("INSERT INTO [tblApplicationSettings] ([KeyName],[KeyValue]) VALUES (@p0,@p1)", key, value);
+        }
+
+        /// <summary>ReportTests read all of today's bills, so a bill made here is taken out again.</summary>
+        static void Drop(object salesId)
+        {
+            foreach (string table in new[] { "tblSales", "tblSalesDetail", "tblBillSettle" })
+                Db.Execute("DELETE FROM [" + table + "] WHERE [SalesId]=@p0", salesId);
+            Db.Execute("DELETE FROM [tblAccount] WHERE [TrType]='RBill' AND [TrId]=@p0", salesId);
         }
 
         [Fact]
@@ -116,6 +124,7 @@ namespace Restaurant.Tests
                 Assert.Equal(240m, bill.Rows[0]["TotalAmount"]);
                 Assert.Equal(-2, Stock(item));
                 Assert.Equal(true, Db.Scalar("SELECT [Processed] FROM [tblOrder] WHERE [OrderId]=@p0", order));
+                Drop(bill.Rows[0]["SalesId"]);
             });
         }
 
@@ -195,6 +204,7 @@ namespace Restaurant.Tests
                 Assert.Equal("40.00", total.Cells["MixedCash"].Value);
                 Assert.Equal("60.00", total.Cells["MixedBankAmount"].Value);
                 Assert.Equal("100.00", total.Cells["TotalAmount"].Value);
+                Drop(Db.Scalar("SELECT MAX([SalesId]) FROM [tblSales]"));
             });
         }
 
