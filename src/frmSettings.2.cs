@@ -252,9 +252,8 @@ namespace Restaurant
 
                 XmlTextReader reader;
 
-                // The file handle stays open for the reader. Only the last text node survives the
-                // loop, so the file's final text value becomes the counter. A file with no text
-                // leaves the combo text empty.
+                // Only the last text node survives the loop, so the file's final text value becomes
+                // the counter. A file with no text leaves the combo text empty.
                 reader = new XmlTextReader(System.IO.File.Open("Counter.xml", FileMode.Open));
                 reader.XmlResolver = null;
 
@@ -268,6 +267,7 @@ namespace Restaurant
                             break;
                     }
                 }
+                reader.Close();
                 // Setting Text instead of SelectedIndex shows the stored name even when no active
                 // counter in the list matches it.
                 cmbLocalCounter.Text = strItemCode;

@@ -98,11 +98,11 @@ namespace Restaurant
 
 				strValue = chkKOTTable.Checked.ToString();
 				SaveSettings("KOTTable", strValue);
-				clsMain.BillTable = Convert.ToBoolean(chkKOTTable.Checked);
+				clsMain.KOTTable = Convert.ToBoolean(chkKOTTable.Checked);
 
 				strValue = chkKOTCounter.Checked.ToString();
 				SaveSettings("KOTCounter", strValue);
-				clsMain.BillCounter = Convert.ToBoolean(chkKOTCounter.Checked);
+				clsMain.KOTCounter = Convert.ToBoolean(chkKOTCounter.Checked);
 
 				strValue = chkKOTCustomer.Checked.ToString();
 				SaveSettings("KOTCustomer", strValue);

@@ -418,6 +418,8 @@ namespace Restaurant
                     clsMain.DefaultLanguageName = cmbDefaultLanguage.Text;
 
                 }
+                SaveSettings("DefaultLanguage", chkDefaultLanguage.Checked.ToString());
+                clsMain.DefaultLanguage = chkDefaultLanguage.Checked;
 
                 if (chklstLanguages.Items.Count > 0)
                 {
