@@ -112,10 +112,9 @@ namespace Restaurant
                         if (clsMain.ItemMerging)
                         {
                             // Merging compares column 0 as the item key. Each later row with the
-                            // same key adds exactly 1 to the first row's quantity (column 3) and
-                            // is removed. Columns 10 and 7 are rebuilt as quantity times rate
-                            // (column 4). Rate 40 and quantity 2 give "80.00" in column 10 and
-                            // "80" in column 7.
+                            // same key adds exactly 1 to the first row's quantity (column 4) and
+                            // is removed. Amount (11) and NetAmt (8) are rebuilt as quantity times
+                            // rate (column 5). Rate 40 and quantity 2 give "80.00" and "80".
                             for (int i = 0; i < dgv.Rows.Count; i++)
                             {
                                 Index = Convert.ToInt32(dgv.Rows[i].Cells[0].Value);
@@ -124,9 +123,9 @@ namespace Restaurant
                                 {
                                     if (Convert.ToInt32(dgv.Rows[j].Cells[0].Value) == Index)
                                     {
-                                        dgv.Rows[i].Cells[3].Value = Convert.ToDouble(dgv.Rows[i].Cells[3].Value) + 1;
-                                        dgv.Rows[i].Cells[10].Value = (Convert.ToDouble(dgv.Rows[i].Cells[3].Value) * Convert.ToDouble(dgv.Rows[i].Cells[4].Value)).ToString("0.00");
-                                        dgv.Rows[i].Cells[7].Value = (Convert.ToDouble(dgv.Rows[i].Cells[3].Value) * Convert.ToDouble(dgv.Rows[i].Cells[4].Value)).ToString();
+                                        dgv.Rows[i].Cells[4].Value = Convert.ToDouble(dgv.Rows[i].Cells[4].Value) + 1;
+                                        dgv.Rows[i].Cells[11].Value = (Convert.ToDouble(dgv.Rows[i].Cells[4].Value) * Convert.ToDouble(dgv.Rows[i].Cells[5].Value)).ToString("0.00");
+                                        dgv.Rows[i].Cells[8].Value = (Convert.ToDouble(dgv.Rows[i].Cells[4].Value) * Convert.ToDouble(dgv.Rows[i].Cells[5].Value)).ToString();
 
                                         dgv.Rows.RemoveAt(j);
 
@@ -418,9 +417,9 @@ namespace Restaurant
                                 {
                                     if (Convert.ToInt32(dgv.Rows[j].Cells[0].Value) == Index)
                                     {
-                                        dgv.Rows[i].Cells[3].Value = Convert.ToDouble(dgv.Rows[i].Cells[3].Value) + 1;
-                                        dgv.Rows[i].Cells[10].Value = (Convert.ToDouble(dgv.Rows[i].Cells[3].Value) * Convert.ToDouble(dgv.Rows[i].Cells[4].Value)).ToString();
-                                        dgv.Rows[i].Cells[7].Value = (Convert.ToDouble(dgv.Rows[i].Cells[3].Value) * Convert.ToDouble(dgv.Rows[i].Cells[4].Value)).ToString();
+                                        dgv.Rows[i].Cells[4].Value = Convert.ToDouble(dgv.Rows[i].Cells[4].Value) + 1;
+                                        dgv.Rows[i].Cells[11].Value = (Convert.ToDouble(dgv.Rows[i].Cells[4].Value) * Convert.ToDouble(dgv.Rows[i].Cells[5].Value)).ToString();
+                                        dgv.Rows[i].Cells[8].Value = (Convert.ToDouble(dgv.Rows[i].Cells[4].Value) * Convert.ToDouble(dgv.Rows[i].Cells[5].Value)).ToString();
 
                                         dgv.Rows.RemoveAt(j);
                                     }
@@ -544,13 +543,13 @@ namespace Restaurant
                             string PluNo = "";
                             int DeviceLen = did.Length;
                             // Scale label layout: MBarConst prefix, then the MDeviceNo text, then
-                            // a bill number MSID digits long, then a six-character ddMMyy date.
-                            // With prefix "9", device "01" and MSID "4", the bill number is the
-                            // four characters from index 3 and the date is the six characters from
-                            // index 7.
+                            // a bill number MSID digits long, then a date in the MDTFormt format.
+                            // With prefix "9", device "01", MSID "4" and format ddMMyy, the bill
+                            // number is the four characters from index 3 and the date is the six
+                            // characters from index 7.
                             int BillNo = Convert.ToInt32(cmbItem.Text.Substring(constLen + DeviceLen, Convert.ToInt32(sid)));
-                            string DateText = cmbItem.Text.Substring(constLen + DeviceLen + Convert.ToInt32(sid), 6);
-                            DateTime BillDate = DateTime.ParseExact(DateText, "ddMMyy", CultureInfo.InvariantCulture, DateTimeStyles.None);
+                            string DateText = cmbItem.Text.Substring(constLen + DeviceLen + Convert.ToInt32(sid), dtpft.Length);
+                            DateTime BillDate = DateTime.ParseExact(DateText, dtpft, CultureInfo.InvariantCulture, DateTimeStyles.None);
 
                             // One log row per PLU on that bill. PluNo is used directly as the
                             // ItemId.

@@ -106,9 +106,8 @@ namespace Restaurant
                     chklstKotList.SetItemChecked(i, false);
                 }
                 // Clearing the waiter here lets the next table click list orders for every waiter.
-                // btnKOTTable_Click turns an empty wtr into "0".
-                wtr = "";
-                wtr1 = "0";
+                wtr = "0";
+                wtr1 = "";
             }
         }
 
