@@ -313,6 +313,10 @@ namespace Restaurant
                 if (type == "Mixed")
                 {
                     strQuery = "SELECT A.[SalesNo],A.[SalesDate]  AS [Date],A.[MOP]  AS [MOP],A.[Ledger] AS [Customer],A.[LedgerId] AS [CustomerId],B.[MixedBankAmount],B.[MixedBankName],B.[MixedCardNo],B.[MixedCash],B.[MixedCredit],B.[MixedVoucherAmount],B.[MixedVoucherName],B.[MixedVoucherNo],A.[TotalAmount],A.[OnlinePackingCharge] AS [OnlinePackingCharge] FROM [tblSales] A inner join [tblBillSettle] B ON A.[SalesId]=B.[SalesId] WHERE A.[Date]  BETWEEN '" + dtf + "'  AND '" + dtt + "' AND A.[MOP]='Mixed' " + strWhere + " ORDER BY A.[SalesNo]";
+                    frmMixedPaymentReport dl = new frmMixedPaymentReport();
+                    dl.MdiParent = this.MdiParent;
+                    dl.LoadWindow(strQuery, "Mixed Payment Report From [" + dtpFrom.Value.ToString("dd-MMM-yyyy") + "] To [" + dtpTo.Value.ToString("dd-MMM-yyyy") + "]", salerpt);
+                    dl.Show();
                 }
                 else
                 {
