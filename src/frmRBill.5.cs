@@ -236,10 +236,10 @@ namespace Restaurant
             }
 
             //Create a new file
-            if (!File.Exists("VoidXML\\" + BillNo + ".xml"))
+            if (!File.Exists("VoidXML/" + BillNo + ".xml"))
             {
                 // WriteStartDocument(true) marks the document standalone.
-                XmlTextWriter writer = new XmlTextWriter("VoidXML\\" + BillNo + ".xml", UTF8Encoding.UTF8);
+                XmlTextWriter writer = new XmlTextWriter("VoidXML/" + BillNo + ".xml", UTF8Encoding.UTF8);
                 writer.WriteStartDocument(true);
                 writer.Formatting = Formatting.Indented;
                 writer.Indentation = 2;
@@ -251,7 +251,7 @@ namespace Restaurant
             }
             else
             {
-                XDocument doc = XDocument.Load("VoidXML\\" + BillNo + ".xml");
+                XDocument doc = XDocument.Load("VoidXML/" + BillNo + ".xml");
                 doc.Element("Table").Add(
                 new XElement(
                         "Product",
@@ -262,7 +262,7 @@ namespace Restaurant
                             new XElement("BillStatus", new XText(BillStatus))
                         )
                     );
-                doc.Save("VoidXML\\" + BillNo + ".xml");
+                doc.Save("VoidXML/" + BillNo + ".xml");
             }
         }
 

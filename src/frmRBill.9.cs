@@ -592,9 +592,9 @@ namespace Restaurant
 			string query = "";
 			clsRestaurant clsRestaurant = new clsRestaurant();
 			// The void file is read from VoidXML and is named after the bill number.
-			if (File.Exists("VoidXML\\" + _BillNo + ".xml"))
+			if (File.Exists("VoidXML/" + _BillNo + ".xml"))
 			{
-				XmlTextReader xmlTextReader = new XmlTextReader("VoidXML\\" + _BillNo + ".xml");
+				XmlTextReader xmlTextReader = new XmlTextReader("VoidXML/" + _BillNo + ".xml");
 				// With no resolver, external entities and DTDs in the file are not fetched.
 				xmlTextReader.XmlResolver = null;
 				DataSet dataSet = new DataSet();
