@@ -31,7 +31,7 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void PosLoadsAfterSettingsAndTheLanguageFlagIsSaved()
+        public void PosLoadsAfterSettingsWhichSavesKOTAndLanguageFlags()
         {
             RBillTests.Data();
             Ui.Run(() =>
@@ -39,7 +39,16 @@ namespace Restaurant.Tests
                 frmMain main = Db.Login("admin", "admin");
                 frmSettings settings = new frmSettings { MdiParent = main };
                 settings.Show();
-                Ui.DoEvents();
+                // As POS opens it; a leaked handle otherwise lasts until the GC finalizes it.
+                File.Open("Counter.xml", FileMode.Open).Close();
+                CheckBox kotTable = Ui.Get<CheckBox>(settings, "chkKOTTable"), billTable = Ui.Get<CheckBox>(settings, "chkBillTable");
+                bool was = kotTable.Checked;
+                kotTable.Checked = !billTable.Checked;
+                Ui.Call(settings, "btnPrintSave_Click");
+                bool saved = clsMain.BillTable;
+                kotTable.Checked = was;
+                Ui.Call(settings, "btnPrintSave_Click");
+                Assert.Equal(billTable.Checked, saved);
                 Ui.Get<CheckBox>(settings, "chkDefaultLanguage").Checked = true;
                 Ui.Call(settings, "btnLanguageSave_Click");
                 Assert.Equal("True", Db.Scalar("SELECT [KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]='DefaultLanguage'"));
