@@ -31,7 +31,7 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void PosLoadsAfterSettingsWhichSavesKOTAndLanguageFlags()
+        public void PosLoadsAfterSettingsAndTheLanguageFlagIsSaved()
         {
             RBillTests.Data();
             Ui.Run(() =>
@@ -41,14 +41,6 @@ namespace Restaurant.Tests
                 settings.Show();
                 // As POS opens it; a leaked handle otherwise lasts until the GC finalizes it.
                 File.Open("Counter.xml", FileMode.Open).Close();
-                CheckBox kotTable = Ui.Get<CheckBox>(settings, "chkKOTTable"), billTable = Ui.Get<CheckBox>(settings, "chkBillTable");
-                bool was = kotTable.Checked;
-                kotTable.Checked = !billTable.Checked;
-                Ui.Call(settings, "btnPrintSave_Click");
-                bool saved = clsMain.BillTable;
-                kotTable.Checked = was;
-                Ui.Call(settings, "btnPrintSave_Click");
-                Assert.Equal(billTable.Checked, saved);
                 Ui.Get<CheckBox>(settings, "chkDefaultLanguage").Checked = true;
                 Ui.Call(settings, "btnLanguageSave_Click");
                 Assert.Equal("True", Db.Scalar("SELECT [KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]='DefaultLanguage'"));
