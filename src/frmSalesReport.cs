@@ -323,9 +323,9 @@ namespace Restaurant
             {
                 cmbCostCenter.Items.Add(new CostCenter(Convert.ToInt32(dr["CostCenterId"]), dr["CostCenter"].ToString()));
             }
-            // Index 1 selects the first cost center read from the database, not the "-- COSTCENTER
-            // --" placeholder at index 0. This line throws if tblCostCenter has no active rows.
-            cmbCostCenter.SelectedIndex = 1;
+            // Index 1 is the first cost center read; with none the placeholder stays (a throw here
+            // left Load half done and, under Mono, took the MdiClient out of the main window).
+            cmbCostCenter.SelectedIndex = cmbCostCenter.Items.Count > 1 ? 1 : 0;
         }
     }
 

@@ -22,7 +22,10 @@ namespace Restaurant.Tests
                 frmMain main = Db.Login("admin", "admin");
                 frmMenu menu = OpenMenu(main);
                 Assert.Same(main, menu.MdiParent);
+                Ui.Call(menu, "pbxSalesReport_Click");
+                Ui.DoEvents();
                 Ui.Call(menu, "pbxCategory_Click");
+                Assert.Contains(main.MdiChildren, f => f is frmSalesReport);
                 Assert.Contains(main.MdiChildren, f => f is frmCategory);
                 Assert.Empty(Ui.Messages);
             });
