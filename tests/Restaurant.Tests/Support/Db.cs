@@ -51,6 +51,7 @@ namespace Restaurant.Tests
             GC.Collect();
             GC.WaitForPendingFinalizers();
             clsMain.CompanyName = "ServerName";
+            clsMain.CompanyStatus = "";
             if (!started)
             {
                 started = true;
