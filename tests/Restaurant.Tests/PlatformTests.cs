@@ -161,6 +161,45 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SavedBillSendsItsTotalToThePoleDisplay()
+        {
+            RBillTests.Data();
+            string received = "";
+            System.Threading.Thread reader = new System.Threading.Thread(() =>
+            {
+                using (FileStream display = new FileStream(Path.Combine(Db.Root, ".run", "pole-display"), FileMode.Open, FileAccess.Read))
+                {
+                    byte[] buffer = new byte[40];
+                    while (!received.Contains("Bill Amt"))
+                    {
+                        received += Encoding.ASCII.GetString(buffer, 0, display.Read(buffer, 0, 40));
+                    }
+                }
+            });
+            reader.IsBackground = true;
+            reader.Start();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmRBill bill = RBillTests.Open();
+                    RBillTests.Add(bill, "Bill Tea", "2");
+                    RBillTests.Add(bill, "Bill Coffee", "1");
+                    Class.clsMain.PoleDisplay = true;
+                    Class.clsMain.PoleDisplayPort = Path.Combine(Db.Root, ".run", "pole-port");
+                    Ui.Call(bill, "btnSave_Click_1");
+                    Assert.Empty(Ui.Messages);
+                });
+            }
+            finally
+            {
+                Class.clsMain.PoleDisplay = false;
+            }
+            Assert.True(reader.Join(5000));
+            Assert.Contains("Bill Amt :35.00", received);
+        }
+
+        [Fact]
         public void PoleTestLineReachesTheDisplay()
         {
             Db.Setup();

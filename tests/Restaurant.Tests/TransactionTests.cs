@@ -137,6 +137,31 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SavedBillOpensFromTheListWithItsLines()
+        {
+            RBillTests.Data();
+            Ui.Run(() =>
+            {
+                frmRBill bill = RBillTests.Open();
+                RBillTests.Add(bill, "Bill Tea", "2");
+                RBillTests.Add(bill, "Bill Coffee", "1");
+                Ui.Call(bill, "btnSave_Click_1");
+                int id = Convert.ToInt32(Db.Scalar("SELECT MAX([SalesId]) FROM [tblSales]"));
+                frmTransactionList list = Open<frmTransactionList>((frmMain)bill.MdiParent);
+                Ui.Call(list, "btnShow_Click");
+                DataGridView rows = Ui.Get<DataGridView>(list, "dgv");
+                int row = rows.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Id"].Value) == id).Index;
+                Ui.Call(list, "dgv_CellDoubleClick", rows, new DataGridViewCellEventArgs(0, row));
+                Ui.DoEvents();
+                frmRBill edit = (frmRBill)list.MdiParent.MdiChildren.Last(f => f is frmRBill);
+                Assert.NotSame(bill, edit);
+                Assert.Empty(Ui.Messages);
+                var lines = Ui.Get<DataGridView>(edit, "dgv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemName"].Value + " " + Convert.ToDouble(r.Cells["Qnty"].Value)).OrderBy(l => l);
+                Assert.Equal(new[] { "Bill Coffee 1", "Bill Tea 2" }, lines);
+            });
+        }
+
+        [Fact]
         public void CashDeskShowsTheChange()
         {
             Ui.Run(() =>
