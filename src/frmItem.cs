@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Restaurant.Class;
 
 namespace Restaurant
 {
@@ -21,6 +22,13 @@ namespace Restaurant
             AddButton("Item List", delegate { new frmItemList { MdiParent = MdiParent }.Show(); });
             AddButton("Import", delegate { new frmImportProduct().ShowDialog(); });
             AddButton("Mapping", delegate { new frmItemMapping().ShowDialog(); });
+            AddButton("Barcode", delegate
+            {
+                // The item's class decides the barcode's form; a weighed item's follows the scale's settings.
+                clsMain.ItemClass = Fields["Class"].Text;
+                new clsRestaurant().LoadScale();
+                Fields["Barcode"].Text = new clsMain().GenerateBarcode(Fields["ItemCode"].Text);
+            });
         }
 
         void AddButton(string text, EventHandler click)

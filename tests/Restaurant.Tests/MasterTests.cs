@@ -161,5 +161,27 @@ namespace Restaurant.Tests
                 }
             });
         }
+
+        [Fact]
+        public void WeighedItemGetsAScaleBarcode()
+        {
+            Db.Setup();
+            foreach (string[] key in new[] { new[] { "BarConst", "21" }, new[] { "BarIndx", "7" }, new[] { "BarConstLen", "2" }, new[] { "WtScale", "True" } })
+            {
+                Db.Execute("INSERT INTO [tblApplicationSettings] ([KeyName],[KeyValue]) VALUES (@p0,@p1)", key[0], key[1]);
+            }
+            Ui.Run(() =>
+            {
+                frmItem form = Open<frmItem>();
+                Button barcode = (Button)Ui.Get<Panel>(form, "pnlButtons").Controls["btnBarcode"];
+                Fields(form)["ItemCode"].Text = "W7";
+                Fields(form)["Class"].Text = "Stocking";
+                barcode.PerformClick();
+                Assert.StartsWith("200", Fields(form)["Barcode"].Text);
+                Fields(form)["Class"].Text = "Weighing";
+                barcode.PerformClick();
+                Assert.Matches("^[1-9][0-9]{1,6}$", Fields(form)["Barcode"].Text);
+            });
+        }
     }
 }
