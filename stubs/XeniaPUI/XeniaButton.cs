@@ -1,4 +1,4 @@
-// Stand-in for the XeniaPUI button library, which cannot be had here: a plain Button with the
+// Stand-in for the custom button library the import screen uses, which cannot be had here: a plain Button with the
 // properties and enums the designer code sets.
 using System.Windows.Forms;
 
