@@ -831,7 +831,7 @@ namespace Restaurant
 
 		private void PLUPrint()
 		{
-			string setting = Interaction.GetSetting("Restaurant", "Print", "RBillPrinterName", "");
+			string setting = Interaction.GetSetting("Restaurant", "Print", "RBillPrinterName", cmbPrinter.Text);
 			PrintDocument printDocument = new PrintDocument();
 			printDocument.PrinterSettings.PrinterName = setting;
 			printDocument.PrinterSettings.DefaultPageSettings.Margins.Left = 0;
