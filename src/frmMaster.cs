@@ -36,14 +36,7 @@ namespace Restaurant
 
         internal static DataTable Query(string sql, Dictionary<string, object> args = null)
         {
-            dbConnection conn = new dbConnection();
-            SqlCommand cmd = new SqlCommand(sql, conn.GetConnect());
-            foreach (var a in args ?? new Dictionary<string, object>())
-                cmd.Parameters.AddWithValue("@" + a.Key, a.Value ?? DBNull.Value);
-            DataTable dt = new DataTable();
-            new SqlDataAdapter(cmd).Fill(dt);
-            conn.CloseConnection();
-            return dt;
+            return clsQuery.Select(sql, args ?? new Dictionary<string, object>());
         }
 
         string Where()

@@ -27,9 +27,15 @@ namespace Restaurant.Class
 
         public static DataTable Select(string sql, params object[] values)
         {
+            return Select(sql, Numbered(values));
+        }
+
+        /// <summary>Each parameter named after its key.</summary>
+        public static DataTable Select(string sql, IEnumerable<KeyValuePair<string, object>> args)
+        {
             dbConnection conn = new dbConnection();
             DataTable dt = new DataTable();
-            new SqlDataAdapter(Command(conn, sql, Numbered(values))).Fill(dt);
+            new SqlDataAdapter(Command(conn, sql, args)).Fill(dt);
             conn.CloseConnection();
             return dt;
         }
