@@ -17,7 +17,7 @@ fi
 # Settings' "Update Database" opens this key of the user's registry (Mono keeps it in files).
 mkdir -p "$HOME/.mono/registry/CurrentUser/control panel/international"
 # Printers: CUPS with a cups-pdf printer named PDF; what is printed lands in ~/PDF.
-if ! lpstat -r >/dev/null 2>&1; then
+if ! lpstat -r 2>/dev/null | grep -qx "scheduler is running"; then
     cupsd
     sleep 1
 fi
