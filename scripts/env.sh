@@ -8,7 +8,8 @@ CLEANUP=""
 trap 'eval "$CLEANUP"' EXIT
 if [ -z "$DISPLAY" ]; then
     export DISPLAY=:77
-    if [ ! -e /tmp/.X11-unix/X77 ]; then
+    if ! pgrep -f "Xvfb :77" >/dev/null; then
+        rm -f /tmp/.X11-unix/X77 /tmp/.X77-lock
         Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 &
         CLEANUP+="kill $! 2>/dev/null;"
         sleep 1
