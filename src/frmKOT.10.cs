@@ -86,6 +86,31 @@ namespace Restaurant
                 GetWindow();
                 cmbRoom.SelectedIndex = 0;
                 Reset();
+                if (EditMode)
+                {
+                    foreach (DataRow dr in clsQuery.Select("SELECT [OrderNo],[Type],[Room],[LedgerId],[Ledger],[TableId],[Table],[PAX],[CostCenter],[Counter],[Narration],[WaiterId],[WaiterName] FROM [tblOrder] WHERE [OrderId]=@p0", Id).Rows)
+                    {
+                        lblKOTNo.Text = dr["OrderNo"].ToString();
+                        KOTType = dr["Type"].ToString();
+                        cmbRoom.Text = dr["Room"].ToString();
+                        cmbCustomer.Text = dr["Ledger"].ToString();
+                        lblCustomer.Text = dr["LedgerId"].ToString();
+                        cmbCostCenter.Text = dr["CostCenter"].ToString();
+                        cmbCounter.Text = dr["Counter"].ToString();
+                        txtPax.Text = dr["PAX"].ToString();
+                        txtNarration.Text = dr["Narration"].ToString();
+                        lblTableId.Text = tbl = dr["TableId"].ToString();
+                        lblTable.Text = tbl1 = dr["Table"].ToString();
+                        wtr = dr["WaiterId"].ToString();
+                        lblWaiter.Text = lblWaiterName.Text = wtr1 = dr["WaiterName"].ToString();
+                    }
+                    foreach (DataRow dr in clsQuery.Select("SELECT [ItemId],[CategoryId],[ItemCode],[ItemName],[LocalLanguage],[Qty],[Rate],[Amount],[LocalLanguage1] FROM [tblOrderDetail] WHERE [OrderId]=@p0 ORDER BY [Order]", Id).Rows)
+                    {
+                        dgv.Rows.Add(dr.ItemArray);
+                    }
+                    Summaton();
+                    Calculation();
+                }
                 if (clsMain.WaiterThroughKOT)
                 {
                     WaiterLoad();
