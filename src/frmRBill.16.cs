@@ -27,8 +27,7 @@ namespace Restaurant
             }
             catch
             {
-                // Non-numeric text, including an empty box, lands here. Writing "0" raises this
-                // handler again when the text changes, which then shows 0%.
+                // Non-numeric text, including an empty box, lands here and is replaced by "0".
                 txtDiscount.Text = "0";
             }
         }
