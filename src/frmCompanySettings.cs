@@ -24,6 +24,31 @@ namespace Restaurant
             Inserted["Debut"] = "No";
         }
 
+        /// <summary>The list lives in ServerName.ini's database, where the login and Delete Company read it.</summary>
+        void InFirstDatabase(Action action)
+        {
+            string current = clsMain.CompanyName;
+            clsMain.CompanyName = "ServerName";
+            try
+            {
+                action();
+            }
+            finally
+            {
+                clsMain.CompanyName = current;
+            }
+        }
+
+        protected override void LoadRows()
+        {
+            InFirstDatabase(() => base.LoadRows());
+        }
+
+        protected override void btnSave_Click(object sender, EventArgs e)
+        {
+            InFirstDatabase(() => base.btnSave_Click(sender, e));
+        }
+
         protected override void Saved(object id, Dictionary<string, object> v)
         {
             if (v.ContainsKey("Id")) return;
