@@ -11,7 +11,7 @@ namespace Restaurant
         {
             Text = "Restaurant";
             Table = "tblRestaurantSettings"; Key = "RestaurantId"; Permission = "Restaurant";
-            Columns = new[] { "RestaurantName", "Address", "ContactNo", "MobileNo", "Header", "Footer", "RestId", "LocalLanguage" };
+            Columns = new[] { "RestaurantName", "RestaurantCode", "Address", "ContactNo", "MobileNo", "Header", "Footer", "RestId", "LocalLanguage" };
             btnNew.Visible = btnDelete.Visible = false;
             Load += delegate { if (Rows.Rows.Count > 0) ShowRow(Rows.Rows[0]); };
         }
@@ -30,6 +30,7 @@ namespace Restaurant
                 obj.ExecuteRestaurantQueryUpdate((string)v["RestaurantName"], (string)v["Address"], (string)v["ContactNo"], (string)v["MobileNo"], (string)v["Header"], (string)v["Footer"], (int)v["RestId"], (string)v["LocalLanguage"]);
             else
                 obj.ExecuteRestaurantQueryInsert((string)v["RestaurantName"], (string)v["Address"], (string)v["ContactNo"], (string)v["MobileNo"], (string)v["Header"], (string)v["Footer"], (int)v["RestId"], (string)v["LocalLanguage"]);
+            clsQuery.Execute("UPDATE [tblRestaurantSettings] SET [RestaurantCode]=@p0", v["RestaurantCode"]);
             MessageBox.Show("Saved");
             LoadRows();
         }
