@@ -66,6 +66,7 @@ namespace Restaurant.Class
             UserName = sr.ReadLine();
             Password = sr.ReadLine();
             ServerRole = sr.ReadLine();
+            sr.Close();
         }
 
         public static bool IsAutoBackup;
