@@ -14,6 +14,9 @@ namespace Restaurant
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception in an event handler shows its message and the program goes on, as on
+            // .NET; with no handler Mono ends the program.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             new clsStartup().StartUp();
         }
     }
