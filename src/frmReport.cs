@@ -1011,8 +1011,9 @@ namespace Restaurant
             int count = 0;
             double Total = 0;
             Font font = new Font("Courier New", 12);
-            // PrintableArea.Height is measured in hundredths of an inch.
-            float fontHeight = e.PageSettings.PrintableArea.Height;
+            // PrintableArea.Height is measured in hundredths of an inch; Mono gives no printable
+            // area, and the page's height stands in for it.
+            float fontHeight = e.PageSettings.PrintableArea.Height > 0 ? e.PageSettings.PrintableArea.Height : e.PageBounds.Height;
 
             float linesPerPage1 = font.GetHeight();
 
