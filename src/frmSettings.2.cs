@@ -12,6 +12,7 @@ using System.Xml;
 using Microsoft.VisualBasic;
 using System.Drawing.Text;
 using System.Net.NetworkInformation;
+using System.Reflection;
 
 
 
@@ -34,6 +35,11 @@ namespace Restaurant
         public frmSettings()
         {
             InitializeComponent();
+            // Mono leaves the first typed change of a number box unmarked once its text was set to
+            // the text it had, and Value then keeps the old number; each change is marked as .NET
+            // marks a typed one, so Value reads the typed number.
+            foreach (NumericUpDown nud in new[] { txtCopy, txtKOTCopy, txtKOTPrintCopy, nudParcelKOTCopy, nudPrintSize, nudKOTPrintSize, NudLineSpacing })
+                nud.TextChanged += (s, e) => typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, true, null);
         }
         #endregion
 
