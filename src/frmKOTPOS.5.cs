@@ -701,6 +701,18 @@ namespace Restaurant
 				clsMain.MContLen =Convert.ToInt16(strVal);
 			}
 
+			strSpName = "KOTSetPrinterName";
+			DS = objRestaurant.ExecuteSelectQuery(strAppSettingsQry + strSpName + "'");
+			strVal = "";
+
+			foreach (DataRow DR in DS.Tables[0].Rows) {
+				strVal = DR["KeyValue"].ToString();
+			}
+
+			if (strVal != "") {
+				clsMain.KOTSetPrinterName = strVal;
+			}
+
 		}
 
 		#region Controls Event
