@@ -118,6 +118,43 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void BillWithKOTCopyInAFreshSessionPrintsBothAndResets()
+        {
+            Seed();
+            int keys = Convert.ToInt32(Db.Scalar("SELECT ISNULL(MAX([KeyId]),0) FROM [tblApplicationSettings]"));
+            foreach (string[] key in new[] { new[] { "RBillPrint", "True" }, new[] { "RBillPrinterName", "PDF" }, new[] { "ItemPrintSize", "9" }, new[] { "KOTPRINTER", "True" }, new[] { "KOTSetPrinterName", "PDF" } })
+            {
+                Db.Execute("INSERT INTO [tblApplicationSettings]([KeyName],[KeyValue]) VALUES (@p0,@p1)", key[0], key[1]);
+            }
+            if (Db.Scalar("SELECT COUNT(*) FROM [tblRestaurantSettings]").ToString() == "0")
+            {
+                new Class.clsRestaurant().ExecuteRestaurantQueryInsert("Test Restaurant", "1 Main Street", "", "", "", "Thank you", 1, "");
+            }
+            // No bill screen or Settings opened before in this session.
+            Class.clsMain.KOTSetPrinterName = null;
+            DateTime start = DateTime.Now;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmKOTPOS form = Open();
+                    Ui.Get<Button>(form, "btnPOS").PerformClick();
+                    AddItem(form, "KP1", "3", "Pos");
+                    Ui.Get<Button>(form, "btnSavePos").PerformClick();
+                    Assert.Empty(Ui.Messages);
+                    Assert.Empty(Ui.Get<DataGridView>(form, "dgvPos").Rows);
+                });
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM [tblApplicationSettings] WHERE [KeyId]>@p0", keys);
+            }
+            string[] printed = MonoTests.Printed(start, 2);
+            Assert.Single(printed, t => t.Contains("KOT No") && t.Contains("KP Tea"));
+            Assert.Single(printed, t => !t.Contains("KOT No") && t.Contains("60.00"));
+        }
+
+        [Fact]
         public void ClosedCompanyRefusesKOTAndBill()
         {
             Seed();

@@ -1,0 +1,93 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Restaurant.Tests
+{
+    public class MonoTests
+    {
+        /// <summary>The text of the PDFs printed to ~/PDF since start, once count of them are there.</summary>
+        internal static string[] Printed(DateTime start, int count)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            string[] files = new string[0];
+            for (int i = 0; i < 100 && files.Length < count; i++, Thread.Sleep(200))
+            {
+                files = Directory.GetFiles(dir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start.AddSeconds(-1)).OrderBy(File.GetLastWriteTime).ToArray();
+            }
+            Thread.Sleep(1000);
+            return files.Select(f =>
+            {
+                Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                return p.StandardOutput.ReadToEnd();
+            }).ToArray();
+        }
+
+        [Fact]
+        public void HandlerErrorShowsItsMessageAndTheMainWindowStaysOpen()
+        {
+            Db.Setup();
+            // The program starts as bash start.sh starts it; the main window is closed at once.
+            Ui.Run(() =>
+            {
+                Ui.OnDialog = f => f.Close();
+                Ui.Call(typeof(Program), "Main");
+            });
+            // The item list on a database as the setup makes it, without the column the update adds.
+            Db.Execute("ALTER TABLE [tblItem] DROP COLUMN [OnlineRate]");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmMain main = Db.Login("admin", "admin");
+                    new frmItem { MdiParent = main }.Show();
+                    Ui.DoEvents();
+                    Assert.StartsWith("Invalid column name 'OnlineRate'.", Ui.Messages.Single());
+                    Assert.True(main.Visible);
+                });
+            }
+            finally
+            {
+                Db.Execute("ALTER TABLE [tblItem] ADD [OnlineRate] [decimal](18, 2) NULL");
+                typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+        }
+
+        [Fact]
+        public void ReportPrintEndsWithItsRows()
+        {
+            Db.Setup();
+            if (Db.Scalar("SELECT COUNT(*) FROM [tblCostCenter]").ToString() == "0")
+            {
+                new Class.clsRestaurant().ExecuteRestaurantQueryInsert("Test Restaurant", "1 Main Street", "", "", "", "Thank you", 1, "");
+                Db.Execute("INSERT INTO [tblCostCenter] ([CostCenterId],[CostCenter],[Active]) VALUES (1,'Main','True')");
+                Db.Execute("INSERT INTO [tblSales] ([SalesNo],[SalesDate],[Date],[MOP],[LedgerId],[Ledger],[CounterId],[Counter],[CostCenterId],[CostCenter],[GrossAmount],[NetAmount],[Amount],[Total],[TaxAmount],[ServiceTax],[ServiceCharge],[OtherExpense],[BillDiscount],[Roundoff],[TotalAmount],[Cancelled],[Processed]) " +
+                           "VALUES ('M1',@p0,@p1,'Cash',1,'Cash',0,'',1,'Main',40,40,40,40,2,0,0,0,0,0,42,'False','True')", DateTime.Today, DateTime.Today.AddHours(10));
+            }
+            DateTime start = DateTime.Now;
+            Ui.Run(() =>
+            {
+                frmMain main = Db.Login("admin", "admin");
+                frmSalesReport hub = new frmSalesReport { MdiParent = main };
+                hub.Show();
+                Ui.DoEvents();
+                Ui.Call(hub, "btnGenerateReport_Click");
+                Ui.DoEvents();
+                frmReport report = main.MdiChildren.OfType<frmReport>().Single();
+                Ui.Get<ToolStripComboBox>(report, "toolStripcmbPrinter").Text = "PDF";
+                // A print that never ends fails here after 30 s, its next page finding no query.
+                using (new System.Threading.Timer(_ => Ui.Set(report, "strQuery", ""), null, 30000, Timeout.Infinite))
+                {
+                    Ui.Call(report, "toolStripPrint_Click");
+                }
+            });
+            string text = Printed(start, 1).Single();
+            Assert.Matches(@"M1 +[\d/]+ [\d:]+ +40\.00 +2\.00", text);
+        }
+    }
+}
