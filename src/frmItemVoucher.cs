@@ -137,6 +137,9 @@ namespace Restaurant
         /// <summary>Header columns beyond the common ones.</summary>
         protected virtual void Header(Dictionary<string, object> row) { }
 
+        /// <summary>Line columns beyond the grid's.</summary>
+        protected virtual void Line(Dictionary<string, object> row, DataGridViewRow r) { }
+
         /// <summary>Stock and account postings of a saved voucher; Id and the lines are in place.</summary>
         protected virtual void Posting(bool edit) { }
 
@@ -189,6 +192,7 @@ namespace Restaurant
                     var l = new Dictionary<string, object> { { IdColumn, Id } };
                     for (int i = 0; i < LineColumns.Length; i++)
                         Put(l, LineColumns[i], r.Cells[i].Value);
+                    Line(l, r);
                     clsQuery.Insert(DetailTable, l);
                 }
                 Posting(edit);

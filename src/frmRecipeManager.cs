@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using Restaurant.Class;
 
 namespace Restaurant
@@ -38,6 +39,11 @@ namespace Restaurant
             row["PackedItemCode"] = item["ItemCode"];
             row["SRate"] = item["SRate"];
             row["OutputTax"] = item["OutPutTax"];
+        }
+
+        protected override void Line(Dictionary<string, object> row, DataGridViewRow r)
+        {
+            row["InputTax"] = clsQuery.Select("SELECT [InputTax] FROM [tblItem] WHERE [ItemId]=@p0", r.Cells["ItemId"].Value).Rows[0][0];
         }
     }
 }
