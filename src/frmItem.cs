@@ -19,6 +19,7 @@ namespace Restaurant
             Inserted["PackingItem"] = "0";
             Inserted["CompoundItem"] = "0";
             Inserted["Vajba"] = false;
+            Inserted["OpeningStock"] = 0;
             AddButton("Item List", delegate { new frmItemList { MdiParent = MdiParent }.Show(); });
             AddButton("Import", delegate { new frmImportProduct().ShowDialog(); });
             AddButton("Mapping", delegate { new frmItemMapping().ShowDialog(); });
