@@ -286,8 +286,7 @@ namespace Restaurant
                 else
                 {
                     Selstr = ",[tblItem],[tblCategory] ";
-                    Insstr = "  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] AND";
-                    str5 = "AND  [tblCategory].[PurchaseItem]='True' ";
+                    str5 = "AND  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] ";
                 }
                 if (CostCenter == "")
                 {
@@ -586,8 +585,7 @@ namespace Restaurant
             else
             {
                 strTables = ",[tblItem],[tblCategory] ";
-                str2 = "  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] AND";
-                str3 = "AND  [tblCategory].[PurchaseItem]='True' ";
+                str3 = "AND  [tblStock].[ItemId]=[tblItem].[ItemId] AND [tblItem].[CategoryId]=[tblCategory].[CategoryId] ";
             }
             if (Sqlstr1 == "")
             {
