@@ -32,6 +32,12 @@ namespace Restaurant
             row["Date"] = DateTime.Now;
         }
 
+        protected override void Line(Dictionary<string, object> row, DataGridViewRow r)
+        {
+            row["NetAmount"] = r.Cells["Amount"].Value;
+            row["TaxPer"] = row["TaxAmount"] = 0;
+        }
+
         protected override void Posting(bool edit)
         {
             foreach (DataGridViewRow r in dgv.Rows)
