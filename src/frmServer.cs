@@ -146,7 +146,7 @@ namespace Restaurant
                     i = cls.ExecuteQuery(sqlCommand);
                     if (i != 0) rowsAffected = true;
 
-                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblLedger]) INSERT INTO [tblLedger]([LedgerId],[LedgerName],[AliasName],[AccountGroupId],[AccountGroup],[CreditDays],[LedgerType],[SortOrder],[Active]) VALUES(1,'CASH','CASH',1,'CASH-IN-HAND',0,0,1,'True'),(3,'SALES','SALES',3,'SALES ACCOUNTS',0,0,3,'True'),(14,'SERVICE TAX','SERVICE TAX',5,'DUTIES & TAXES',0,0,14,'True'),(35,'VAT COLLECTED','VAT COLLECTED',5,'DUTIES & TAXES',0,0,35,'True'),(100,'CUSTOMER','CUSTOMER',10,'CUSTOMER',0,1,100,'True'),(101,'SUPPLIER','SUPPLIER',11,'SUPPLIER',0,0,101,'True')";
+                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblLedger]) INSERT INTO [tblLedger]([LedgerId],[LedgerName],[AliasName],[AccountGroupId],[AccountGroup],[CreditDays],[LedgerType],[SortOrder],[Active]) VALUES(1,'CASH','CASH',1,'CASH-IN-HAND',0,0,1,'True'),(2,'PURCHASE','PURCHASE',4,'PURCHASE ACCOUNTS',0,0,2,'True'),(3,'SALES','SALES',3,'SALES ACCOUNTS',0,0,3,'True'),(14,'SERVICE TAX','SERVICE TAX',5,'DUTIES & TAXES',0,0,14,'True'),(35,'VAT COLLECTED','VAT COLLECTED',5,'DUTIES & TAXES',0,0,35,'True'),(100,'CUSTOMER','CUSTOMER',10,'CUSTOMER',0,1,100,'True'),(101,'SUPPLIER','SUPPLIER',11,'SUPPLIER',0,0,101,'True')";
                     i = cls.ExecuteQuery(sqlCommand);
                     if (i != 0) rowsAffected = true;
                     
