@@ -142,7 +142,7 @@ namespace Restaurant
                     i = cls.ExecuteQuery(sqlCommand);
                     if (i != 0) rowsAffected = true;
 
-                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblAccountGroup]) INSERT INTO [tblAccountGroup]([AccountGroupId],[AccountGroup],[Nature],[SortOrder],[Active]) VALUES(1,'CASH-IN-HAND','Assets',1,'True'),(2,'BANK','Assets',2,'True'),(3,'SALES ACCOUNTS','Income',3,'True'),(4,'PURCHASE ACCOUNTS','Expenses',4,'True'),(5,'DUTIES & TAXES','Liabilities',5,'True'),(6,'DIRECT EXPENSES','Expenses',6,'True'),(7,'INDIRECT EXPENSES','Expenses',7,'True'),(8,'DIRECT INCOMES','Income',8,'True'),(9,'INDIRECT INCOMES','Income',9,'True'),(10,'CUSTOMER','Assets',10,'True'),(11,'SUPPLIER','Liabilities',11,'True')";
+                    sqlCommand = "IF NOT EXISTS(SELECT * FROM [tblAccountGroup]) INSERT INTO [tblAccountGroup]([AccountGroupId],[AccountGroup],[Nature],[SortOrder],[Active]) VALUES(1,'CASH-IN-HAND','Asset',1,'True'),(2,'BANK','Asset',2,'True'),(3,'SALES ACCOUNTS','Income',3,'True'),(4,'PURCHASE ACCOUNTS','Expense',4,'True'),(5,'DUTIES & TAXES','Liability',5,'True'),(6,'DIRECT EXPENSES','Expense',6,'True'),(7,'INDIRECT EXPENSES','Expense',7,'True'),(8,'DIRECT INCOMES','Income',8,'True'),(9,'INDIRECT INCOMES','Income',9,'True'),(10,'CUSTOMER','Asset',10,'True'),(11,'SUPPLIER','Liability',11,'True')";
                     i = cls.ExecuteQuery(sqlCommand);
                     if (i != 0) rowsAffected = true;
 
