@@ -8,7 +8,8 @@ namespace Restaurant
 {
     /// <summary>
     /// The shared receipt/payment voucher: tblVoucher plus one tblAccount row per ledger through
-    /// clsAccounts.PostVoucher. A receipt debits the cash/bank ledger, a payment credits it.
+    /// clsAccounts.PostVoucher. A receipt debits the cash/bank ledger, a payment credits it; the
+    /// cash/bank row has CrDr 1, so the daybook lists the party's row.
     /// </summary>
     public partial class frmVoucher : Form
     {
@@ -76,8 +77,8 @@ namespace Restaurant
                     { "RoomId", 0 }, { "RoomNo", "" }, { "Narration", txtNarration.Text }, { "Date", DateTime.Now }, { "UserId", clsMain.GUserId } });
                 int id = obj.GetMaxID("tblVoucher", "VchId");
                 clsAccounts acc = new clsAccounts();
-                acc.PostVoucher(id, txtNo.Text, dtpDate.Value.Date, VchType, dr, cr, "By " + crName, amount, txtNarration.Text, "", 0);
-                acc.PostVoucher(id, txtNo.Text, dtpDate.Value.Date, VchType, cr, dr, "To " + drName, amount, txtNarration.Text, "", 0);
+                acc.PostVoucher(id, txtNo.Text, dtpDate.Value.Date, VchType, dr, cr, "By " + crName, amount, txtNarration.Text, "", 0, receipt ? 0 : 1);
+                acc.PostVoucher(id, txtNo.Text, dtpDate.Value.Date, VchType, cr, dr, "To " + drName, amount, txtNarration.Text, "", 0, receipt ? 1 : 0);
                 Reset();
             }
             catch (Exception ex)

@@ -368,7 +368,7 @@ namespace Restaurant.Class
                 new SqlParameter("@RoomId", RoomId)
             };
         }
-        public int PostVoucher(int _TrId,string _TrNo,DateTime _TrDate,string _TrType,int _DrLId,int _CrLId,string _Particulars,double _Amount,string _Narration,string _UserNarration,int _RoomId)
+        public int PostVoucher(int _TrId,string _TrNo,DateTime _TrDate,string _TrType,int _DrLId,int _CrLId,string _Particulars,double _Amount,string _Narration,string _UserNarration,int _RoomId,int _CrDr)
         {
             try
             {
@@ -380,7 +380,7 @@ namespace Restaurant.Class
                 DrLId = _DrLId;
                 CrLId = _CrLId;
                 Particulars = _Particulars;
-                CrDr = 0;
+                CrDr = _CrDr;
                 Amount = _Amount;
                 Narration = _Narration;
                 UserNarration = _UserNarration;
@@ -397,15 +397,15 @@ namespace Restaurant.Class
                     AmountD = 0;
                     AmountC = Amount;
                 }
-                if (TrType == "Payment")
+                if (TrType == "Payment" && CrDr == 0)
                 {
                     AmountD = Amount;
                     AmountC = 0;
                 }
-                if (TrType == "Receipt")
+                if (TrType == "Receipt" && CrDr == 0)
                 {
-                    AmountD = Amount;
-                    AmountC = 0;
+                    AmountD = 0;
+                    AmountC = Amount;
                 }
                 Query = "INSERT INTO [tblAccount] ([SubId],[TrId],[TrNo],[TrDate],[TrType],[DrLId],[CrLId],[Particulars],[CrDr],[AmountD],[AmountC],[Narration],[UserNarration],[UserId],[RoomId])" +
                         "VALUES (@SubId,@TrId,@TrNo,@TrDate,@TrType,@DrLId,@CrLId,@Particulars,@CrDr,@AmountD,@AmountC,@Narration,@UserNarration,1,@RoomId)";
