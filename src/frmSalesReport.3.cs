@@ -462,9 +462,9 @@ namespace Restaurant
             else if (this.rdbProfitReport.Checked == true)
             {
                 salerpt = "Profit wise";
-                // Profit is the sum of (sale rate − item purchase rate) per sold line, with no
-                // quantity or date applied. Two lines at 60 against a PRate of 40 give 40.
-                strQuery = "select A.ItemName AS [ItemName],sum(A.PRate) As [PurchaseRate], sum(B.Rate) As [SaleRate],sum((B.Rate-A.PRate)) As [Profit] from tblItem A inner join tblSalesDetail B on A.ItemId=B.ItemId  GROUP BY A.ItemName";
+                // Profit is the sum of (sale rate − item purchase rate) × quantity over the lines
+                // of the chosen days. Two lines of 1 and 2 at 100 against a PRate of 60 give 120.
+                strQuery = "select A.ItemName AS [ItemName],sum(A.PRate*B.Qty) As [PurchaseRate], sum(B.Rate*B.Qty) As [SaleRate],sum((B.Rate-A.PRate)*B.Qty) As [Profit] from tblItem A inner join tblSalesDetail B on A.ItemId=B.ItemId inner join tblSales C on B.SalesId=C.SalesId WHERE C.[SalesDate] BETWEEN '" + fdt.ToString("dd-MMM-yyyy") + "' AND '" + tdt.ToString("dd-MMM-yyyy") + "' GROUP BY A.ItemName";
                 
                 frmProfitwisecr  dl = new frmProfitwisecr ();
                 dl.LoadWindow(strQuery, "Sales Report From [" + dtpFrom.Value.ToString("dd-MMM-yyyy") + "] To [" + dtpTo.Value.ToString("dd-MMM-yyyy") + "]", salerpt);
