@@ -52,12 +52,11 @@ namespace Restaurant
             // that table for the rows to load.
             da.Fill(ds1, "dtCategory");
 
-            // Each pass replaces ds3, so after the loop it holds only the items for the last
-            // category row.
+            // Each pass adds the category's items to ds3.
             foreach (DataRow dr in ds1.Tables["dtCategory"].Rows)
             {
                 category = dr["CategoryId"].ToString();
-                ds3 = ItemsinCategory(category);
+                ds3.Merge(ItemsinCategory(category));
             }
             CrystalDecisions.CrystalReports.Engine.TextObject txtCategory;
             // The report must contain text objects named txtCategory, txtheaderobject and
