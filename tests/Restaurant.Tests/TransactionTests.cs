@@ -103,9 +103,9 @@ namespace Restaurant.Tests
                 Ui.Get<TextBox>(frm, "txtAmount").Text = "120";
                 Ui.Call(frm, "btnSave_Click", null, EventArgs.Empty);
 
-                var rows = Db.Query("SELECT [DrLId],[CrLId],[AmountD] FROM [tblAccount] WHERE [TrType]='Receipt' AND ([DrLId]=@p0 OR [CrLId]=@p0)", party).Rows.Cast<System.Data.DataRow>().ToList();
+                var rows = Db.Query("SELECT [DrLId],[CrLId],[AmountC] FROM [tblAccount] WHERE [TrType]='Receipt' AND ([DrLId]=@p0 OR [CrLId]=@p0)", party).Rows.Cast<System.Data.DataRow>().ToList();
                 Assert.Equal(2, rows.Count);
-                Assert.Contains(rows, r => (int)r["DrLId"] == 1 && (int)r["CrLId"] == party && (decimal)r["AmountD"] == 120m);
+                Assert.Contains(rows, r => (int)r["DrLId"] == 1 && (int)r["CrLId"] == party && (decimal)r["AmountC"] == 120m);
             });
         }
 
