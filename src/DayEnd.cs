@@ -33,7 +33,7 @@ namespace Restaurant
                 }
                 else
                 {
-                    ds.Tables.Add(clsQuery.Select("SELECT CONVERT(date,[SalesDate]) AS [Day],COUNT(*) AS [Bills],SUM([TotalAmount]) AS [Amount] FROM [tblSales] WHERE [Cancelled]='False' AND [SalesDate] BETWEEN @p0 AND @p1 GROUP BY CONVERT(date,[SalesDate]) ORDER BY CONVERT(date,[SalesDate])", From, To));
+                    ds.Tables.Add(clsQuery.Select("SELECT CONVERT(date,[SalesDate]) AS [Date],COUNT(*) AS [Bills],SUM([TotalAmount]) AS [Total] FROM [tblSales] WHERE [Cancelled]='False' AND [SalesDate] BETWEEN @p0 AND @p1 GROUP BY CONVERT(date,[SalesDate]) ORDER BY CONVERT(date,[SalesDate])", From, To));
                     frm.LoadDsDay(ds, "Day Wise", "Day wise Report");
                 }
                 OpenChild(frm);
