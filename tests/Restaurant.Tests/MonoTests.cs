@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -73,21 +74,22 @@ namespace Restaurant.Tests
             Ui.Run(() =>
             {
                 frmMain main = Db.Login("admin", "admin");
-                frmSalesReport hub = new frmSalesReport { MdiParent = main };
-                hub.Show();
+                DayEnd dayEnd = new DayEnd { MdiParent = main };
+                dayEnd.Show();
                 Ui.DoEvents();
-                Ui.Call(hub, "btnGenerateReport_Click");
+                Ui.Get<ComboBox>(dayEnd, "cmbType").Text = "Day Wise";
+                Ui.Call(dayEnd, "btnShow_Click");
                 Ui.DoEvents();
                 frmReport report = main.MdiChildren.OfType<frmReport>().Single();
                 Ui.Get<ToolStripComboBox>(report, "toolStripcmbPrinter").Text = "PDF";
-                // A print that never ends fails here after 30 s, its next page finding no query.
-                using (new System.Threading.Timer(_ => Ui.Set(report, "strQuery", ""), null, 30000, Timeout.Infinite))
+                // A print that never ends fails here after 30 s, its next page finding no rows.
+                using (new System.Threading.Timer(_ => Ui.Set(report, "dsh", new System.Data.DataSet { Tables = { new System.Data.DataTable() } }), null, 30000, Timeout.Infinite))
                 {
                     Ui.Call(report, "toolStripPrint_Click");
                 }
             });
             string text = Printed(start, 1).Single();
-            Assert.Matches(@"M1 +[\d/]+ [\d:]+ +40\.00 +2\.00", text);
+            Assert.Matches(@"01 +" + Regex.Escape(DateTime.Today.ToString("M/d/yyyy")) + @".* 42\.00", text);
         }
     }
 }
