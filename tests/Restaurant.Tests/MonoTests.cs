@@ -12,21 +12,22 @@ namespace Restaurant.Tests
 {
     public class MonoTests
     {
-        /// <summary>The text of the PDFs printed to ~/PDF since start, once count of them are there.</summary>
+        /// <summary>
+        /// The text of the PDFs printed to ~/PDF since start, once count of them are there and the
+        /// print queue is empty.
+        /// </summary>
         internal static string[] Printed(DateTime start, int count)
         {
+            Func<string, string, string> run = (command, args) =>
+                Process.Start(new ProcessStartInfo(command, args) { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            string[] files = new string[0];
-            for (int i = 0; i < 100 && files.Length < count; i++, Thread.Sleep(200))
+            Func<string[]> files = () => Directory.GetFiles(dir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start.AddSeconds(-1)).OrderBy(File.GetLastWriteTime).ToArray();
+            for (int i = 0; i < 100 && (files().Length < count || run("lpstat", "-o") != ""); i++)
             {
-                files = Directory.GetFiles(dir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start.AddSeconds(-1)).OrderBy(File.GetLastWriteTime).ToArray();
+                Thread.Sleep(200);
             }
             Thread.Sleep(1000);
-            return files.Select(f =>
-            {
-                Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                return p.StandardOutput.ReadToEnd();
-            }).ToArray();
+            return files().Select(f => run("pdftotext", "-layout \"" + f + "\" -")).ToArray();
         }
 
         [Fact]
