@@ -17,15 +17,6 @@ namespace Restaurant.Tests
             return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        static T Open<T>(frmMain main) where T : Form, new()
-        {
-            T frm = new T();
-            frm.MdiParent = main;
-            frm.Show();
-            Ui.DoEvents();
-            return frm;
-        }
-
         static Dictionary<string, Control> Save(Form form, params string[] pairs)
         {
             var fields = Ui.Get<Dictionary<string, Control>>(form, "Fields");
@@ -37,12 +28,12 @@ namespace Restaurant.Tests
         /// <summary>A category and its item saved on the Category and Item screens.</summary>
         static int Item(frmMain main, string name, bool sales, string prate, string srate, string inputTax = "")
         {
-            frmCategory cat = Open<frmCategory>(main);
+            frmCategory cat = TransactionTests.Open<frmCategory>(main);
             var f = Save(cat, "Category", name);
             ((CheckBox)f["SalesItem"]).Checked = sales;
             ((CheckBox)f["PurchaseItem"]).Checked = !sales;
             Ui.Call(cat, "btnSave_Click");
-            frmItem item = Open<frmItem>(main);
+            frmItem item = TransactionTests.Open<frmItem>(main);
             f = Save(item, "ItemName", name, "ItemCode", name, "PRate", prate, "SRate", srate, "InputTax", inputTax);
             ((ComboBox)f["CategoryId"]).SelectedValue = Db.Scalar("SELECT [CategoryId] FROM [tblCategory] WHERE [Category]=@p0", name);
             Ui.Call(item, "btnSave_Click");
@@ -55,7 +46,7 @@ namespace Restaurant.Tests
         {
             if (Db.Scalar("SELECT COUNT(*) FROM [tblCostCenter]").Equals(0))
                 Db.Execute("INSERT INTO [tblCostCenter] ([CostCenter],[Active]) VALUES ('STORE','True')");
-            frmPurchase frm = Open<frmPurchase>(main);
+            frmPurchase frm = TransactionTests.Open<frmPurchase>(main);
             string no = Ui.Get<TextBox>(frm, "txtNo").Text;
             Ui.Get<ComboBox>(frm, "cmbParty").SelectedValue = 1;
             Ui.Get<ComboBox>(frm, "cmbItem").SelectedValue = item;
@@ -110,7 +101,7 @@ namespace Restaurant.Tests
                 frmMain main = Db.Login("admin", "admin");
                 string tag = Tag();
                 int dish = Item(main, "Cake" + tag, true, "0", "90"), sugar = Item(main, "Sugar" + tag, false, "40", "0", "5");
-                frmRecipeManager recipe = Open<frmRecipeManager>(main);
+                frmRecipeManager recipe = TransactionTests.Open<frmRecipeManager>(main);
                 Ui.Get<ComboBox>(recipe, "cmbParty").SelectedValue = dish;
                 Ui.Call(recipe, "cmbParty_SelectionChangeCommitted");
                 Ui.Get<ComboBox>(recipe, "cmbItem").SelectedValue = sugar;
@@ -118,7 +109,7 @@ namespace Restaurant.Tests
                 Ui.Call(recipe, "btnAdd_Click");
                 Ui.Call(recipe, "btnSave_Click");
 
-                frmProduction production = Open<frmProduction>(main);
+                frmProduction production = TransactionTests.Open<frmProduction>(main);
                 ComboBox sales = Ui.Get<ComboBox>(production, "cmbSalesItem");
                 sales.SelectedItem = sales.Items.Cast<frmProduction.SalesItem>().First(i => i.ItemId == dish);
                 Ui.Get<TextBox>(production, "txtQty").Text = "4";
@@ -142,7 +133,7 @@ namespace Restaurant.Tests
                 Purchase(main, Item(main, name, true, "20", "35"), "6");
                 foreach (bool purchaseItems in new[] { false, true })
                 {
-                    frmStockReport stock = Open<frmStockReport>(main);
+                    frmStockReport stock = TransactionTests.Open<frmStockReport>(main);
                     Ui.Get<ComboBox>(stock, "cmbCostCenter").SelectedIndex = 0;
                     Ui.Get<CheckBox>(stock, "chkPurchaseItem").Checked = purchaseItems;
                     string[] rows = Rows(Report(main, stock, "btnGenerateReport_Click"), "ItemName", "QtyIn", "QtyOut");
@@ -164,7 +155,7 @@ namespace Restaurant.Tests
                 string no = Purchase(main, flour, "2");
                 Bill(DateTime.Today, new object[] { tea, 4, 15 });
 
-                frmSalesReport hub = Open<frmSalesReport>(main);
+                frmSalesReport hub = TransactionTests.Open<frmSalesReport>(main);
                 Ui.Get<RadioButton>(hub, "rdoTaxSplitUp").Checked = true;
                 Ui.Call(hub, "btnSample_Click");
                 Ui.DoEvents();
@@ -172,9 +163,9 @@ namespace Restaurant.Tests
                 Assert.Contains(no + " 0.00 60.00 0.00", Rows(Ui.Get<DataGridView>(main.MdiChildren.OfType<frmTaxSplitupReport>().Single(), "dgvPurchase"), "PurchaseNo", "TaxPer0.00", "TaxableAmount0.00", "TaxAmount0.00"));
 
                 string purchases = Convert.ToDecimal(Db.Scalar("SELECT SUM([TotalAmount]) FROM [tblPurchase]")).ToString("0.00");
-                Assert.Contains("PURCHASE " + purchases, Rows(Ui.Get<DataGridView>(Open<frmTrialBalance>(main), "dgv"), "LedgerName", "Debit"));
+                Assert.Contains("PURCHASE " + purchases, Rows(Ui.Get<DataGridView>(TransactionTests.Open<frmTrialBalance>(main), "dgv"), "LedgerName", "Debit"));
 
-                string[] pl = Rows(Report(main, Open<frmAccounts>(main), "btnGenerateReport_Click"), "Nature", "LedgerName", "Balance");
+                string[] pl = Rows(Report(main, TransactionTests.Open<frmAccounts>(main), "btnGenerateReport_Click"), "Nature", "LedgerName", "Balance");
                 Assert.Contains("Expense PURCHASE " + purchases, pl);
                 Assert.Contains(pl, r => r.StartsWith("Income SALES -"));
             });
@@ -188,23 +179,23 @@ namespace Restaurant.Tests
             {
                 frmMain main = Db.Login("admin", "admin");
                 string name = "Anu" + Tag();
-                Save(Open<frmCustomer>(main), "LedgerName", name);
+                Save(TransactionTests.Open<frmCustomer>(main), "LedgerName", name);
                 Ui.Call(main.MdiChildren.OfType<frmCustomer>().Last(), "btnSave_Click");
                 int customer = Convert.ToInt32(Db.Scalar("SELECT [LedgerId] FROM [tblLedger] WHERE [LedgerName]=@p0", name));
-                string[] before = Rows(Ui.Get<DataGridView>(Open<frmDaybook>(main), "dgv"), "Debit", "Credit").Last().Split(' ');
+                string[] before = Rows(Ui.Get<DataGridView>(TransactionTests.Open<frmDaybook>(main), "dgv"), "Debit", "Credit").Last().Split(' ');
 
-                frmReceipt receipt = Open<frmReceipt>(main);
+                frmReceipt receipt = TransactionTests.Open<frmReceipt>(main);
                 string no = Ui.Get<TextBox>(receipt, "txtNo").Text;
                 Ui.Get<ComboBox>(receipt, "cmbCash").SelectedValue = 1;
                 Ui.Get<ComboBox>(receipt, "cmbLedger").SelectedValue = customer;
                 Ui.Get<TextBox>(receipt, "txtAmount").Text = "50";
                 Ui.Call(receipt, "btnSave_Click");
 
-                DataGridView daybook = Ui.Get<DataGridView>(Open<frmDaybook>(main), "dgv");
+                DataGridView daybook = Ui.Get<DataGridView>(TransactionTests.Open<frmDaybook>(main), "dgv");
                 Assert.Equal(new[] { "50.00 0.00" }, daybook.Rows.Cast<DataGridViewRow>().Where(r => "Receipt".Equals(r.Cells["TrType"].Value)).Select(r => r.Cells["Debit"].Value + " " + r.Cells["Credit"].Value));
                 Assert.Equal(new[] { (decimal.Parse(before[0]) + 50).ToString("0.00"), before[1] }, Rows(daybook, "Debit", "Credit").Last().Split(' '));
 
-                frmAccountsReport ledger = Open<frmAccountsReport>(main);
+                frmAccountsReport ledger = TransactionTests.Open<frmAccountsReport>(main);
                 Ui.Get<ComboBox>(ledger, "cmbList").SelectedValue = customer;
                 Assert.Equal(new[] { no + " 0.00 50.00", "- 0.00 50.00" }, Rows(Report(main, ledger, "btnGenerateReport_Click"), "TrNo", "Debit", "Credit"));
             });
@@ -221,7 +212,7 @@ namespace Restaurant.Tests
                 int meals = Item(main, name, true, "60", "100");
                 Bill(DateTime.Today, new object[] { meals, 3, 100 }, new object[] { meals, 1, 100 });
                 Bill(DateTime.Today.AddDays(-1), new object[] { meals, 2, 100 });
-                frmSalesReport hub = Open<frmSalesReport>(main);
+                frmSalesReport hub = TransactionTests.Open<frmSalesReport>(main);
                 Ui.Get<RadioButton>(hub, "rdbProfitReport").Checked = true;
                 DataRow row = Dialog(hub, "clrProfitWise1").Tables["dtProfit"].Select("ItemName='" + name + "'").Single();
                 Assert.Equal(160m, Convert.ToDecimal(row["Profit"]));
@@ -238,7 +229,7 @@ namespace Restaurant.Tests
                 string tag = Tag();
                 int soup = Item(main, "Soup" + tag, true, "0", "40"), cake = Item(main, "Cake" + tag, true, "0", "60");
                 Bill(DateTime.Today, new object[] { soup, 1, 40 }, new object[] { cake, 2, 60 });
-                frmSalesReport hub = Open<frmSalesReport>(main);
+                frmSalesReport hub = TransactionTests.Open<frmSalesReport>(main);
                 Ui.Get<RadioButton>(hub, "rdoCategory").Checked = true;
                 Ui.Get<CheckBox>(hub, "chkDetail").Checked = true;
                 string[] items = Dialog(hub, "clrCategoryItemwise1").Tables["dtCategoryItemWise"].Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()).ToArray();

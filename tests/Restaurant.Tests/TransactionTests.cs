@@ -30,7 +30,7 @@ namespace Restaurant.Tests
             return Convert.ToDouble(Db.Scalar("SELECT sum([tblStock].[QtyIn])-sum([tblStock].[QtyOut]) AS BalanceStock FROM [tblStock] WHERE [tblStock].[CostCenterId]=@p0 AND [tblStock].[ItemId]=@p1 group by [tblStock].[ItemName],[tblStock].[ItemCode]", costCenter, item));
         }
 
-        static T Open<T>(frmMain main) where T : Form, new()
+        internal static T Open<T>(frmMain main) where T : Form, new()
         {
             T frm = new T();
             frm.MdiParent = main;
