@@ -148,6 +148,8 @@ namespace Restaurant.Tests
             finally
             {
                 Db.Execute("DELETE FROM [tblApplicationSettings] WHERE [KeyId]>@p0", keys);
+                // The login keeps KOTPRINTER for the next test's company, which has no such row.
+                Class.clsMain.KOTPrinter = false;
             }
             string[] printed = MonoTests.Printed(start, 2);
             Assert.Single(printed, t => t.Contains("KOT No") && t.Contains("KP Tea"));
