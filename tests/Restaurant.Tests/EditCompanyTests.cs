@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -21,8 +20,7 @@ namespace Restaurant.Tests
 
         static void Save(Form frm, params string[] fields)
         {
-            for (int i = 0; i < fields.Length; i += 2)
-                Ui.Get<Dictionary<string, Control>>(frm, "Fields")[fields[i]].Text = fields[i + 1];
+            StockAccountsTests.Save(frm, fields);
             Ui.Call(frm, "btnSave_Click");
         }
 

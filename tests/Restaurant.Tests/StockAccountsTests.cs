@@ -17,7 +17,7 @@ namespace Restaurant.Tests
             return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        static Dictionary<string, Control> Save(Form form, params string[] pairs)
+        internal static Dictionary<string, Control> Save(Form form, params string[] pairs)
         {
             var fields = Ui.Get<Dictionary<string, Control>>(form, "Fields");
             for (int i = 0; i < pairs.Length; i += 2)
