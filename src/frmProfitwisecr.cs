@@ -12,6 +12,7 @@ namespace Restaurant
         string Title = "";
        
         string DayendType = "";
+        public DateTime FromDate, ToDate;
         int pline = 0;
         DataSet dsh = new DataSet();
         clsRestaurant obj = new clsRestaurant();
@@ -40,6 +41,8 @@ namespace Restaurant
             cmd.CommandType = CommandType.Text;
 
             cmd.CommandText = strQuery;
+            cmd.Parameters.AddWithValue("@FromDate", FromDate);
+            cmd.Parameters.AddWithValue("@ToDate", ToDate);
             System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(cmd);
             // The table name must stay "dtProfit" so the rows land in the typed dataset table the
             // report is bound to.

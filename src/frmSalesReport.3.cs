@@ -464,9 +464,11 @@ namespace Restaurant
                 salerpt = "Profit wise";
                 // Profit is the sum of (sale rate − item purchase rate) × quantity over the lines
                 // of the chosen days. Two lines of 1 and 2 at 100 against a PRate of 60 give 120.
-                strQuery = "select A.ItemName AS [ItemName],sum(A.PRate*B.Qty) As [PurchaseRate], sum(B.Rate*B.Qty) As [SaleRate],sum((B.Rate-A.PRate)*B.Qty) As [Profit] from tblItem A inner join tblSalesDetail B on A.ItemId=B.ItemId inner join tblSales C on B.SalesId=C.SalesId WHERE C.[SalesDate] BETWEEN '" + fdt.ToString("dd-MMM-yyyy") + "' AND '" + tdt.ToString("dd-MMM-yyyy") + "' GROUP BY A.ItemName";
+                strQuery = "select A.ItemName AS [ItemName],sum(A.PRate*B.Qty) As [PurchaseRate], sum(B.Rate*B.Qty) As [SaleRate],sum((B.Rate-A.PRate)*B.Qty) As [Profit] from tblItem A inner join tblSalesDetail B on A.ItemId=B.ItemId inner join tblSales C on B.SalesId=C.SalesId WHERE C.[SalesDate] BETWEEN @FromDate AND @ToDate GROUP BY A.ItemName";
                 
                 frmProfitwisecr  dl = new frmProfitwisecr ();
+                dl.FromDate = fdt;
+                dl.ToDate = tdt;
                 dl.LoadWindow(strQuery, "Sales Report From [" + dtpFrom.Value.ToString("dd-MMM-yyyy") + "] To [" + dtpTo.Value.ToString("dd-MMM-yyyy") + "]", salerpt);
                 dl.ShowDialog();
             }
