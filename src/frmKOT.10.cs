@@ -191,8 +191,7 @@ namespace Restaurant
         public void TypeOfKOT()
         {
             string Type = "";
-            DataSet ds = obj.ExecuteSelectQuery("SELECT [Type] FROM [tblCounter] WHERE [Counter]='" + cmbCounter.Text.Replace("'", "''") + "'");
-            foreach (DataRow row in ds.Tables[0].Rows)
+            foreach (DataRow row in clsQuery.Select("SELECT [Type] FROM [tblCounter] WHERE [Counter]=@p0", cmbCounter.Text).Rows)
             {
                 Type = row["Type"].ToString();
             }
@@ -266,18 +265,18 @@ namespace Restaurant
         public void TableLoad()
         {
             string type = KOTType == "Dine In AC" ? "Dine In AC" : "Dine In Normal";
-            DataSet ds = obj.ExecuteSelectQuery("SELECT [TableId],[Table] FROM [tblTable] WHERE [Active]='True' AND Type='" + type + "' ORDER BY len([Table]),[Table]");
+            DataTable tables = clsQuery.Select("SELECT [TableId],[Table] FROM [tblTable] WHERE [Active]='True' AND Type=@p0 ORDER BY len([Table]),[Table]", type);
             EventHandler click = clsMain.ChairSettings ? new EventHandler(btnChairLoad_Click) : new EventHandler(btnTable_Click);
             flpCategory.Controls.Clear();
-            foreach (DataRow row in ds.Tables[0].Rows)
+            foreach (DataRow row in tables.Rows)
             {
                 ChoiceButton(row[0].ToString(), row[1].ToString(), Color.DarkOliveGreen, click);
             }
-            if (ds.Tables[0].Rows.Count == 0)
+            if (tables.Rows.Count == 0)
             {
                 ChoiceButton("0", "<TABLE>", Color.DarkOliveGreen, click);
             }
-            ds = obj.ExecuteSelectQuery("select [TableId],[Table] from tblOrder where Processed='false'");
+            DataSet ds = obj.ExecuteSelectQuery("select [TableId],[Table] from tblOrder where Processed='false'");
             foreach (Control c in flpCategory.Controls)
             {
                 foreach (DataRow row in ds.Tables[0].Rows)
