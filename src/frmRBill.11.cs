@@ -765,7 +765,7 @@ namespace Restaurant
                 {
                     if (txt.Text.Trim().ToString() == "")
                     { MessageBox.Show("please select a value"); }
-                    else { txtDiscount.Text = txt.Text; }
+                    else { txtDiscount.Text = txt.Text; txtDiscount_TextChanged(sender, e); }
                 }
                 else if (calc == "OtherExpense")
                 {

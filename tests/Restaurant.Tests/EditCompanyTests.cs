@@ -78,6 +78,13 @@ namespace Restaurant.Tests
                     Assert.Equal("10", Ui.Get<TextBox>(bill, "txtDisPer").Text);
                     Assert.Equal("27", Ui.Get<Label>(bill, "lblDiscount").Text);
                     Assert.Equal("243", Ui.Get<Label>(bill, "lblTotalAfterDiscount").Text);
+                    // An amount entered on the calculator gives its percentage of the gross.
+                    clsMain.DiscountRange = false;
+                    Ui.Call(bill, "txtDiscount_MouseClick", null, null);
+                    Ui.Get<TextBox>(bill, "txt").Text = "54";
+                    Ui.Call(bill, "btnEnter_Click", null, EventArgs.Empty);
+                    Assert.Equal("20", Ui.Get<TextBox>(bill, "txtDisPer").Text);
+                    Assert.Equal("216", Ui.Get<Label>(bill, "lblTotalAfterDiscount").Text);
                 }
                 finally
                 {
