@@ -1173,6 +1173,7 @@ namespace Restaurant
         }
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             string restaurantName = "";
             string header = "";
             string spaces = "                                          ";

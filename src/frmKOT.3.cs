@@ -100,6 +100,7 @@ namespace Restaurant
         /// </summary>
         private void SplitPrintMultyDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             DataSet dsInfo = new DataSet();
             string str = "";
             string Head = "";

@@ -17,6 +17,7 @@ namespace Restaurant
         /// </summary>
         void SplitprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             DataSet ds = new DataSet();
             string str = "";
             string str1 = "";
@@ -345,6 +346,7 @@ namespace Restaurant
         /// </summary>
         void SprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             string str = ""; string str1 = ""; string str2 = ""; string tempstr = "                                          "; string tampstr = "";
             int LineSize = 72; int s = 0; int mx = 0; int RowCount = 0;
             DataSet ds = new DataSet(); DataSet ds1 = new DataSet();

@@ -241,6 +241,7 @@ namespace Restaurant
         private void printDocument_PrintPage(System.Object sender,
                System.Drawing.Printing.PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             #region KOT Print
             DataSet ds = new DataSet();
             string CostCenter = "";

@@ -13,6 +13,7 @@ namespace Restaurant
 	{
 		private void SKOTprintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			Restaurant.Class.clsMain.PrintUnits(e);
 			int num = 0;
 			double num2 = default(double);
 			int num4 = default(int);

@@ -52,6 +52,7 @@ namespace Restaurant
         /// </summary>
         private void POSprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             //HEADER
             String s1 = "";
             String s2 = "";

@@ -15,6 +15,7 @@ namespace Restaurant
 
         private void POSSplitprintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             DataSet dsInv = new DataSet();
 
             string sTextToPrint = "";
@@ -219,6 +220,7 @@ namespace Restaurant
         /// </summary>
         private void KOTprintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             DataSet dsInv = new DataSet();
 
             string sTextToPrint = "";

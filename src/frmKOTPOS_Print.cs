@@ -21,6 +21,7 @@ namespace Restaurant
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             DataSet dtSet = new DataSet();
             string Tot = "";
 
@@ -445,6 +446,7 @@ namespace Restaurant
         /// </summary>
         private void SplitPrintMultyDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             DataSet dtSet = new DataSet();
             string Tot = "";
 
@@ -693,6 +695,7 @@ namespace Restaurant
         /// </summary>
         private void SplitprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             DataSet dtSet = new DataSet();
             string Tot = "";
 

@@ -292,6 +292,7 @@ namespace Restaurant
         }
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             string Companyname = "";
             double Debit = 0;
             double Credit = 0;

@@ -42,6 +42,7 @@ namespace Restaurant
         /// </summary>
         private void SplitprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             DataSet ds = new DataSet();
             #region Declaration
             string h = "";

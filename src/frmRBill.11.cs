@@ -22,6 +22,7 @@ namespace Restaurant
         /// </summary>
         void KOTprintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Restaurant.Class.clsMain.PrintUnits(e);
             DataSet ds = new DataSet();
             string order;
             string tableName = "";

@@ -25,6 +25,7 @@ namespace Restaurant
         /// </summary>
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             string line = "";
             string strtemp = "";
             string strheader = "                                          ";

@@ -688,6 +688,7 @@ namespace Restaurant
         private void printDocument_PrintPage(object sender,
                  System.Drawing.Printing.PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             string StoreName = "";
             string storeadd = "";
             string invoice = "";

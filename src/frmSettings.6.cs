@@ -855,6 +855,7 @@ namespace Restaurant
 
 		private void PLUprtDoc_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			clsMain.PrintUnits(e);
 			DataSet dataSet = new DataSet();
 			string s = "                 PLU List Items";
 			Font font = new Font("Arial", 9f, FontStyle.Bold);

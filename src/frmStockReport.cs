@@ -439,6 +439,7 @@ namespace Restaurant
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            clsMain.PrintUnits(e);
             string TableName = "";
 
             System.DateTime DateFrom = dtpFrom.Value.Date;

@@ -312,6 +312,15 @@ namespace Restaurant.Class
 
         }
         /// <summary>
+        /// The print handlers place their text in hundredths of an inch, the unit .NET prints in.
+        /// Mono prints with no printable area and in points, so there the page is scaled to match.
+        /// </summary>
+        public static void PrintUnits(System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            if (e.PageSettings.PrintableArea.Height == 0) e.Graphics.ScaleTransform(0.72f, 0.72f);
+        }
+
+        /// <summary>
         /// Shows any exception in a message box instead of passing it on.
         /// </summary>
         public static void AutoBackup()

@@ -91,6 +91,7 @@ namespace Restaurant.Tests
             });
             string text = Printed(start, 1).Single();
             Assert.Matches(@"01 +" + Regex.Escape(DateTime.Today.ToString("M/d/yyyy")) + @".* 42\.00", text);
+            Assert.Contains("Total :42.00", text);
         }
     }
 }
