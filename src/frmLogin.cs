@@ -336,11 +336,12 @@ namespace Restaurant
 
         private void frmLogin_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Mono's Exit closes this form again while it is closing. When the main window closes,
-            // it exits itself after its FormClosed (backup on close), which Mono's Exit would skip.
+            // Mono's Exit closes this form again while it is closing, and skips the main window's
+            // FormClosed (backup on close), so the main window is closed instead: it exits itself
+            // after its FormClosed.
             if (closing || e.CloseReason == CloseReason.MdiFormClosing) return;
             closing = true;
-            Application.Exit();
+            if (MdiParent != null) MdiParent.Close(); else Application.Exit();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -61,6 +61,31 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void LoginCloseEndsThroughTheMainWindowWithItsBackup()
+        {
+            Db.Setup();
+            string dir = Path.Combine(Path.GetTempPath(), "closebackup-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmMain main = new frmMain();
+                    main.Show();
+                    Ui.DoEvents();
+                    Class.clsMain.IsAutoBackup = true;
+                    Class.clsMain.AutoBackupPath = dir;
+                    Ui.Call(main.MdiChildren.OfType<frmLogin>().Single(), "btnClose_Click");
+                    Ui.DoEvents();
+                });
+                Assert.Single(Directory.GetFiles(dir, Db.Database + "*.bak"));
+            }
+            finally
+            {
+                Class.clsMain.IsAutoBackup = false;
+            }
+        }
+
+        [Fact]
         public void ReportPrintEndsWithItsRows()
         {
             Db.Setup();
