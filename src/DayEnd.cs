@@ -28,8 +28,8 @@ namespace Restaurant
                 frmReport frm = new frmReport();
                 if (cmbType.Text == "Hourly")
                 {
-                    ds.Tables.Add(clsQuery.Select("SELECT DATEPART(HOUR,[Date]) AS [Hour],COUNT(*) AS [Bills],SUM([TotalAmount]) AS [Amount] FROM [tblSales] WHERE [Cancelled]='False' AND [SalesDate] BETWEEN @p0 AND @p1 GROUP BY DATEPART(HOUR,[Date]) ORDER BY DATEPART(HOUR,[Date])", From, To));
-                    frm.LoadDs(ds, "Hourly");
+                    ds.Tables.Add(clsQuery.Select("SELECT DATEPART(HOUR,[Date]) AS [Time],COUNT(*) AS [Bills],SUM([TotalAmount]) AS [Amount] FROM [tblSales] WHERE [Cancelled]='False' AND [SalesDate] BETWEEN @p0 AND @p1 GROUP BY DATEPART(HOUR,[Date]) ORDER BY DATEPART(HOUR,[Date])", From, To));
+                    frm.LoadDsDay(ds, "Hourly", "Hourly wise Report");
                 }
                 else
                 {

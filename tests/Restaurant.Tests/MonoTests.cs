@@ -103,20 +103,25 @@ namespace Restaurant.Tests
                 DayEnd dayEnd = new DayEnd { MdiParent = main };
                 dayEnd.Show();
                 Ui.DoEvents();
-                Ui.Get<ComboBox>(dayEnd, "cmbType").Text = "Day Wise";
-                Ui.Call(dayEnd, "btnShow_Click");
-                Ui.DoEvents();
-                frmReport report = main.MdiChildren.OfType<frmReport>().Single();
-                Ui.Get<ToolStripComboBox>(report, "toolStripcmbPrinter").Text = "PDF";
-                // A print that never ends fails here after 30 s, its next page finding no rows.
-                using (new System.Threading.Timer(_ => Ui.Set(report, "dsh", new System.Data.DataSet { Tables = { new System.Data.DataTable() } }), null, 30000, Timeout.Infinite))
+                foreach (string type in new[] { "Hourly", "Day Wise" })
                 {
-                    Ui.Call(report, "toolStripPrint_Click");
+                    Ui.Get<ComboBox>(dayEnd, "cmbType").Text = type;
+                    Ui.Call(dayEnd, "btnShow_Click");
+                    Ui.DoEvents();
+                    frmReport report = main.MdiChildren.OfType<frmReport>().Last();
+                    Ui.Get<ToolStripComboBox>(report, "toolStripcmbPrinter").Text = "PDF";
+                    // A print that never ends fails here after 30 s, its next page finding no rows.
+                    using (new System.Threading.Timer(_ => Ui.Set(report, "dsh", new System.Data.DataSet { Tables = { new System.Data.DataTable() } }), null, 30000, Timeout.Infinite))
+                    {
+                        Ui.Call(report, "toolStripPrint_Click");
+                    }
                 }
             });
-            string text = Printed(start, 1).Single();
-            Assert.Matches(@"01 +" + Regex.Escape(DateTime.Today.ToString("M/d/yyyy")) + @".* 42\.00", text);
-            Assert.Contains("Total :42.00", text);
+            string[] texts = Printed(start, 2);
+            Assert.Equal(2, texts.Length);
+            Assert.Matches(@"Hourly wise Report[\s\S]*\n *10 +42\.00", texts[0]);
+            Assert.Matches(@"01 +" + Regex.Escape(DateTime.Today.ToString("M/d/yyyy")) + @".* 42\.00", texts[1]);
+            Assert.All(texts, text => Assert.Contains("Total :42.00", text));
         }
     }
 }
