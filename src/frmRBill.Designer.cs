@@ -1625,7 +1625,7 @@ namespace Restaurant
             this.txtDiscount.Text = "0.00";
             this.txtDiscount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDiscount_KeyDown_2);
             this.txtDiscount.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtDiscount_MouseClick);
-            this.txtDiscount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDiscount_TextChanged);
+            this.txtDiscount.Leave += new System.EventHandler(this.txtDiscount_TextChanged);
             // 
             // lblRs
             // 

@@ -85,6 +85,12 @@ namespace Restaurant.Tests
                     Ui.Call(bill, "btnEnter_Click", null, EventArgs.Empty);
                     Assert.Equal("20", Ui.Get<TextBox>(bill, "txtDisPer").Text);
                     Assert.Equal("216", Ui.Get<Label>(bill, "lblTotalAfterDiscount").Text);
+                    // An amount typed in its box gives its percentage once the box is left.
+                    Ui.Get<TextBox>(bill, "txtDiscount").Text = "81";
+                    Ui.Call(Ui.Get<TextBox>(bill, "txtDiscount"), "OnLeave", EventArgs.Empty);
+                    Assert.Equal("30", Ui.Get<TextBox>(bill, "txtDisPer").Text);
+                    Assert.Equal("81", Ui.Get<TextBox>(bill, "txtDiscount").Text);
+                    Assert.Equal("189", Ui.Get<Label>(bill, "lblTotalAfterDiscount").Text);
                 }
                 finally
                 {
