@@ -241,6 +241,8 @@ namespace Restaurant
                     Summaton();
                 }
                 cmbItem.Text = "";
+                // Mono keeps the index with the text cleared; the same item picked again must change it.
+                cmbItem.SelectedIndex = -1;
                 txtQty.Text = "";
                 txtRate.Text = "";
                 txtAmount.Text = "";

@@ -369,6 +369,8 @@ namespace Restaurant
                         GenerateXMLLog(lblBillNo.Text, dgv.Rows[dgv.Rows.Count - 1].Cells["ItemName"].Value.ToString(), "new", DateTime.Now.ToShortDateString(), "Pending");
                     }
                     cmbItem.Text = "";
+                    // Mono keeps the index with the text cleared; the same item picked again must change it.
+                    cmbItem.SelectedIndex = -1;
                     txtQty.Text = "";
                     txtRate.Text = "";
                     txtAmount.Text = "";

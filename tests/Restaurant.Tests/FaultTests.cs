@@ -64,6 +64,9 @@ namespace Restaurant.Tests
                 clsMain.ItemMerging = true;
                 try
                 {
+                    // The same item picked twice from the list, as Mono's list sets the index.
+                    RBillTests.Add(bill, "Bill Coffee", "1");
+                    RBillTests.Add(bill, "Bill Coffee", "1");
                     Button enter = Ui.Get<Button>(bill, "btnLEnter");
                     for (int i = 0; i < 2; i++)
                     {
@@ -82,7 +85,7 @@ namespace Restaurant.Tests
                     clsMain.ItemMerging = clsMain.BarcodeReading = false;
                 }
                 Assert.Empty(Ui.Messages);
-                Assert.Equal(new[] { "Bill Tea 2 20.00 20", "Bill Coffee 2 30 30" }, Ui.Get<DataGridView>(bill, "dgv").Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "Bill Coffee 4 60 60", "Bill Tea 2 20.00 20" }, Ui.Get<DataGridView>(bill, "dgv").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["ItemName"].Value + " " + r.Cells["Qnty"].Value + " " + r.Cells["Amount"].Value + " " + r.Cells["NetAmt"].Value));
             });
         }
