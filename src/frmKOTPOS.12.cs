@@ -785,6 +785,7 @@ namespace Restaurant
                 tmpTotal = tmpTotal + this.tmpDiscount;
                 tmpTotal = tmpTotal - Convert.ToDouble(txtDiscount.Text);
                 lblTotalPos.Text = tmpTotal.ToString("0.00");
+                this.tmpDiscount = tmpDiscount;
             }
             catch
             {

@@ -102,12 +102,18 @@ namespace Restaurant.Tests
                 int lastSale = Convert.ToInt32(Db.Scalar("SELECT ISNULL(MAX([SalesId]),0) FROM [tblSales]"));
                 TickKOT(form, orderId);
                 Assert.Equal("75.00", Ui.Get<Label>(form, "lblTotalPos").Text);
+                // 10% off, then an amount typed over it key by key: each key's discount replaces the last.
+                Ui.Get<TextBox>(form, "txtDisPer").Text = "10";
+                Assert.Equal("67.50", Ui.Get<Label>(form, "lblTotalPos").Text);
+                Ui.Get<TextBox>(form, "txtDiscount").Text = "2";
+                Ui.Get<TextBox>(form, "txtDiscount").Text = "20";
+                Assert.Equal("55.00", Ui.Get<Label>(form, "lblTotalPos").Text);
                 Ui.Get<Button>(form, "btnSavePos").PerformClick();
 
                 Assert.Empty(Ui.Messages);
                 var sales = Db.Query("SELECT [TotalAmount] FROM [tblSales] WHERE [SalesId]>@p0", lastSale);
                 Assert.Equal(1, sales.Rows.Count);
-                Assert.Equal(75m, Convert.ToDecimal(sales.Rows[0][0]));
+                Assert.Equal(55m, Convert.ToDecimal(sales.Rows[0][0]));
                 Assert.True(Convert.ToBoolean(Db.Scalar("SELECT [Processed] FROM [tblOrder] WHERE [OrderId]=@p0", orderId)));
             });
             }
