@@ -1042,8 +1042,8 @@ namespace Restaurant
                                 #endregion
 
                                 #endregion
-                                Close();
                             }
+                            Close();
                         }
                         else
                         {

@@ -158,6 +158,13 @@ namespace Restaurant.Tests
                 Assert.Empty(Ui.Messages);
                 var lines = Ui.Get<DataGridView>(edit, "dgv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemName"].Value + " " + Convert.ToDouble(r.Cells["Qnty"].Value)).OrderBy(l => l);
                 Assert.Equal(new[] { "Bill Coffee 1", "Bill Tea 2" }, lines);
+                // The edit is saved into the same bill and its window closes, so no later bill lands in it.
+                RBillTests.Add(edit, "Bill Tea", "1");
+                Ui.Call(edit, "btnSave_Click_1");
+                Assert.Empty(Ui.Messages);
+                Assert.True(edit.IsDisposed);
+                Assert.Equal(id, Convert.ToInt32(Db.Scalar("SELECT MAX([SalesId]) FROM [tblSales]")));
+                Assert.Equal(45m, Convert.ToDecimal(Db.Scalar("SELECT [TotalAmount] FROM [tblSales] WHERE [SalesId]=@p0", id)));
             });
         }
 
