@@ -376,7 +376,7 @@ using System;
 
           /// <summary>
           /// Copies the grid cell by cell into a new workbook: headers on row 1, grid rows from row
-          /// 2. Every cell must hold a value, since ToString is called on each.
+          /// 2. An empty cell, such as a transaction row's balance, is written empty.
           /// </summary>
           public void GenerateExcel()
           {
@@ -400,7 +400,7 @@ using System;
                   {
                       for (int j = 0; j < dgv.Columns.Count; j++)
                       {
-                          excel.Cells[i + 2, j + 1] = dgv.Rows[i].Cells[j].Value.ToString();
+                          excel.Cells[i + 2, j + 1] = Convert.ToString(dgv.Rows[i].Cells[j].Value);
                       }
                   }
                   // SaveCopyAs writes the file without renaming the workbook; Saved = true then
